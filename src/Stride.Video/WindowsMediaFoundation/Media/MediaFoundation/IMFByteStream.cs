@@ -1,0 +1,482 @@
+namespace Windows.Win32.Media.MediaFoundation;
+
+[global::System.Runtime.InteropServices.Guid("AD4C1B00-4BF7-422F-9175-756693D9130D")]
+[global::System.Runtime.Versioning.SupportedOSPlatform("windows6.0.6000")]
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+internal unsafe partial struct IMFByteStream :
+	IVTable<IMFByteStream, IMFByteStream.Vtbl>,
+	IVTable,
+	IComIID
+{
+	private void** lpVtbl;
+
+	internal static readonly global::System.Guid IID_Guid = new(0xad4c1b00, 0x4bf7, 0x422f, 0x91, 0x75, 0x75, 0x66, 0x93, 0xd9, 0x13, 0x0d);
+
+	[global::System.Runtime.InteropServices.ComImport]
+	[global::System.Runtime.InteropServices.Guid("AD4C1B00-4BF7-422F-9175-756693D9130D")]
+	[global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.Versioning.SupportedOSPlatform("windows6.0.6000")]
+	internal interface Interface
+	{
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT GetCapabilities(uint* pdwCapabilities);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT GetLength(ulong* pqwLength);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT SetLength(ulong qwLength);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT GetCurrentPosition(ulong* pqwPosition);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT SetCurrentPosition(ulong qwPosition);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT IsEndOfStream(global::Windows.Win32.Foundation.BOOL* pfEndOfStream);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT Read(byte* pb, uint cb, uint* pcbRead);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT BeginRead(byte* pb, uint cb, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback, global::Windows.Win32.System.Com.IUnknown* punkState);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT EndRead(global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult, uint* pcbRead);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT Write(byte* pb, uint cb, uint* pcbWritten);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT BeginWrite(byte* pb, uint cb, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback, global::Windows.Win32.System.Com.IUnknown* punkState);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT EndWrite(global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult, uint* pcbWritten);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT Seek(global::Windows.Win32.Media.MediaFoundation.MFBYTESTREAM_SEEK_ORIGIN SeekOrigin, long llSeekOffset, uint dwSeekFlags, ulong* pqwCurrentPosition);
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT Flush();
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+		global::Windows.Win32.Foundation.HRESULT Close();
+	}
+
+	internal struct Vtbl
+	{
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::System.Guid*, void**, global::Windows.Win32.Foundation.HRESULT> QueryInterface_1;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, uint> AddRef_2;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, uint> Release_3;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, uint*, global::Windows.Win32.Foundation.HRESULT> GetCapabilities_4;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, ulong*, global::Windows.Win32.Foundation.HRESULT> GetLength_5;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, ulong, global::Windows.Win32.Foundation.HRESULT> SetLength_6;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, ulong*, global::Windows.Win32.Foundation.HRESULT> GetCurrentPosition_7;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, ulong, global::Windows.Win32.Foundation.HRESULT> SetCurrentPosition_8;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Foundation.BOOL*, global::Windows.Win32.Foundation.HRESULT> IsEndOfStream_9;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, uint*, global::Windows.Win32.Foundation.HRESULT> Read_10;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback*, global::Windows.Win32.System.Com.IUnknown*, global::Windows.Win32.Foundation.HRESULT> BeginRead_11;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult*, uint*, global::Windows.Win32.Foundation.HRESULT> EndRead_12;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, uint*, global::Windows.Win32.Foundation.HRESULT> Write_13;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback*, global::Windows.Win32.System.Com.IUnknown*, global::Windows.Win32.Foundation.HRESULT> BeginWrite_14;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult*, uint*, global::Windows.Win32.Foundation.HRESULT> EndWrite_15;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Media.MediaFoundation.MFBYTESTREAM_SEEK_ORIGIN, long, uint, ulong*, global::Windows.Win32.Foundation.HRESULT> Seek_16;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Foundation.HRESULT> Flush_17;
+
+		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Foundation.HRESULT> Close_18;
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal global::Windows.Win32.Foundation.HRESULT QueryInterface(in global::System.Guid riid, out void* ppvObject)
+	{
+		fixed (void** pppvObject = &ppvObject)
+		fixed (global::System.Guid* priid = &riid)
+			return this.QueryInterface(priid, pppvObject);
+	}
+
+	internal unsafe global::Windows.Win32.Foundation.HRESULT QueryInterface<T>(out T* ppv) where T : unmanaged
+	{
+		var riid = typeof(T).GUID;
+		void* ppvObject;
+		var __result = this.QueryInterface(&riid, &ppvObject);
+		if (__result.Succeeded)
+			ppv = (T*)ppvObject;
+		else
+			ppv = default;
+
+		return __result;
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal void GetCapabilities(
+		out uint pdwCapabilities)
+	{
+		fixed (uint* ppdwCapabilities = &pdwCapabilities)
+			this.GetCapabilities(ppdwCapabilities);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT GetCapabilities(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, uint* pdwCapabilities)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.GetCapabilities(pdwCapabilities);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal void GetLength(
+		out ulong pqwLength)
+	{
+		fixed (ulong* ppqwLength = &pqwLength)
+			this.GetLength(ppqwLength);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT GetLength(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, ulong* pqwLength)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.GetLength(pqwLength);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT SetLength(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, ulong qwLength)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.SetLength(qwLength);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal void GetCurrentPosition(
+		out ulong pqwPosition)
+	{
+		fixed (ulong* ppqwPosition = &pqwPosition)
+			this.GetCurrentPosition(ppqwPosition);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT GetCurrentPosition(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, ulong* pqwPosition)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.GetCurrentPosition(pqwPosition);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT SetCurrentPosition(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, ulong qwPosition)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.SetCurrentPosition(qwPosition);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal void IsEndOfStream(
+		out global::Windows.Win32.Foundation.BOOL pfEndOfStream)
+	{
+		fixed (global::Windows.Win32.Foundation.BOOL* ppfEndOfStream = &pfEndOfStream)
+			this.IsEndOfStream(ppfEndOfStream);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT IsEndOfStream(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, global::Windows.Win32.Foundation.BOOL* pfEndOfStream)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.IsEndOfStream(pfEndOfStream);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	internal void Read(
+		global::System.Span<byte> pb,
+		out uint pcbRead)
+	{
+		fixed (uint* ppcbRead = &pcbRead)
+		{
+			fixed (byte* ppb = &pb.GetPinnableReference())
+				this.Read(ppb, (uint)pb.Length, ppcbRead);
+		}
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT Read(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, byte* pb, uint cb, uint* pcbRead)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.Read(pb, cb, pcbRead);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	internal void BeginRead(
+		global::System.Span<byte> pb,
+		global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback,
+		global::Windows.Win32.System.Com.IUnknown* punkState)
+	{
+		fixed (byte* ppb = &pb.GetPinnableReference())
+			this.BeginRead(ppb, (uint)pb.Length, pCallback, punkState);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT BeginRead(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, byte* pb, uint cb, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback, global::Windows.Win32.System.Com.IUnknown* punkState)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.BeginRead(pb, cb, pCallback, punkState);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal void EndRead(
+		global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult,
+		out uint pcbRead)
+	{
+		fixed (uint* ppcbRead = &pcbRead)
+			this.EndRead(pResult, ppcbRead);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT EndRead(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult, uint* pcbRead)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.EndRead(pResult, pcbRead);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	internal void Write(
+		global::System.ReadOnlySpan<byte> pb,
+		out uint pcbWritten)
+	{
+		fixed (uint* ppcbWritten = &pcbWritten)
+		{
+			fixed (byte* ppb = &pb.GetPinnableReference())
+				this.Write(ppb, (uint)pb.Length, ppcbWritten);
+		}
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT Write(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, byte* pb, uint cb, uint* pcbWritten)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.Write(pb, cb, pcbWritten);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	internal void BeginWrite(
+		global::System.ReadOnlySpan<byte> pb,
+		global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback,
+		global::Windows.Win32.System.Com.IUnknown* punkState)
+	{
+		fixed (byte* ppb = &pb.GetPinnableReference())
+			this.BeginWrite(ppb, (uint)pb.Length, pCallback, punkState);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT BeginWrite(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, byte* pb, uint cb, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback, global::Windows.Win32.System.Com.IUnknown* punkState)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.BeginWrite(pb, cb, pCallback, punkState);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal void EndWrite(
+		global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult,
+		out uint pcbWritten)
+	{
+		fixed (uint* ppcbWritten = &pcbWritten)
+			this.EndWrite(pResult, ppcbWritten);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT EndWrite(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult, uint* pcbWritten)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.EndWrite(pResult, pcbWritten);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
+	internal void Seek(
+		global::Windows.Win32.Media.MediaFoundation.MFBYTESTREAM_SEEK_ORIGIN SeekOrigin,
+		long llSeekOffset,
+		uint dwSeekFlags,
+		out ulong pqwCurrentPosition)
+	{
+		fixed (ulong* ppqwCurrentPosition = &pqwCurrentPosition)
+			this.Seek(SeekOrigin, llSeekOffset, dwSeekFlags, ppqwCurrentPosition);
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT Seek(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis, global::Windows.Win32.Media.MediaFoundation.MFBYTESTREAM_SEEK_ORIGIN SeekOrigin, long llSeekOffset, uint dwSeekFlags, ulong* pqwCurrentPosition)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.Seek(SeekOrigin, llSeekOffset, dwSeekFlags, pqwCurrentPosition);
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT Flush(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.Flush();
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+
+	[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(global::System.Runtime.CompilerServices.CallConvStdcall)])]
+	private static unsafe global::Windows.Win32.Foundation.HRESULT Close(global::Windows.Win32.Media.MediaFoundation.IMFByteStream* pThis)
+	{
+		try
+		{
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			if (__hrInternal.Failed)
+				return __hrInternal;
+
+			return __pThis_native.Close();
+		}
+		catch (global::System.Exception __ex)
+		{
+			return (global::Windows.Win32.Foundation.HRESULT)__ex.HResult;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Windows.Win32.System.Com.StructuredStorage;
+
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+internal unsafe struct CAFILETIME
+{
+    internal uint cElems;
+
+    internal global::System.Runtime.InteropServices.ComTypes.FILETIME* pElems;
+}

@@ -1,0 +1,11 @@
+using Windows.Win32.Foundation;
+
+namespace Windows.Win32.System.Com.StructuredStorage;
+
+[global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+internal unsafe struct CALPWSTR
+{
+    internal uint cElems;
+
+    internal PWSTR* pElems;
+}

@@ -1,0 +1,45 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Windows.Win32.Foundation;
+
+namespace Windows.Win32.System.Com;
+
+[Guid("00000000-0000-0000-C000-000000000046")]
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+internal unsafe partial struct IUnknown : IComIID
+{
+    private void** lpVtbl;
+
+    [OverloadResolutionPriority(1)]
+    internal HRESULT QueryInterface(in Guid riid, out void* ppvObject)
+    {
+        fixed (void** pppvObject = &ppvObject)
+        fixed (Guid* priid = &riid)
+        {
+            return QueryInterface(priid, pppvObject);
+        }
+    }
+
+    internal HRESULT QueryInterface<T>(out T* ppv)
+        where T : unmanaged
+    {
+        Guid IID_Guid = typeof(T).GUID;
+        void* pv;
+        HRESULT __result_local = this.QueryInterface(&IID_Guid, &pv);
+        ppv = __result_local.Succeeded ? (T*)pv : null;
+        return __result_local;
+    }
+
+    internal static readonly Guid IID_Guid = new(0x00000000, 0x0000, 0x0000, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46);
+
+    internal struct Vtbl
+    {
+        internal unsafe delegate* unmanaged[Stdcall]<IUnknown*, Guid*, void**, HRESULT> QueryInterface_1;
+
+        internal unsafe delegate* unmanaged[Stdcall]<IUnknown*, uint> AddRef_2;
+
+        internal unsafe delegate* unmanaged[Stdcall]<IUnknown*, uint> Release_3;
+    }
+}
