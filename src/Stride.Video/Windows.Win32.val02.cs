@@ -10,6 +10,13 @@ namespace Windows.Win32
         static abstract unsafe global::Windows.Win32.System.Com.IUnknown.Vtbl* VTable { get; }
 
     }
+
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal struct VariableLengthInlineArray<T>
+        where T : unmanaged
+    {
+        internal T e0;
+    }
 }
 
 namespace Windows.Win32.Media.MediaFoundation
@@ -44,6 +51,18 @@ namespace Windows.Win32.Media.MediaFoundation
         internal float top;
         internal float right;
         internal float bottom;
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum MF_ATTRIBUTE_TYPE : int
+    {
+        MF_ATTRIBUTE_UINT32 = 19,
+        MF_ATTRIBUTE_UINT64 = 21,
+        MF_ATTRIBUTE_DOUBLE = 5,
+        MF_ATTRIBUTE_GUID = 72,
+        MF_ATTRIBUTE_STRING = 31,
+        MF_ATTRIBUTE_BLOB = 4113,
+        MF_ATTRIBUTE_IUNKNOWN = 13,
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
@@ -99,7 +118,37 @@ namespace Windows.Win32.Media.MediaFoundation
         MF_MEDIA_ENGINE_SEEK_MODE_NORMAL = 0,
         MF_MEDIA_ENGINE_SEEK_MODE_APPROXIMATE = 1,
     }
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum MF_MEDIA_ENGINE_STATISTIC : int
+    {
+        MF_MEDIA_ENGINE_STATISTIC_FRAMES_RENDERED = 0,
+        MF_MEDIA_ENGINE_STATISTIC_FRAMES_DROPPED = 1,
+        MF_MEDIA_ENGINE_STATISTIC_BYTES_DOWNLOADED = 2,
+        MF_MEDIA_ENGINE_STATISTIC_BUFFER_PROGRESS = 3,
+        MF_MEDIA_ENGINE_STATISTIC_FRAMES_PER_SECOND = 4,
+        MF_MEDIA_ENGINE_STATISTIC_PLAYBACK_JITTER = 5,
+        MF_MEDIA_ENGINE_STATISTIC_FRAMES_CORRUPTED = 6,
+        MF_MEDIA_ENGINE_STATISTIC_TOTAL_FRAME_DELAY = 7,
+    }
 }
+
+    [global::System.Flags]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum ADVANCED_FEATURE_FLAGS : ushort
+    {
+        FADF_AUTO = 1,
+        FADF_STATIC = 2,
+        FADF_EMBEDDED = 4,
+        FADF_FIXEDSIZE = 16,
+        FADF_RECORD = 32,
+        FADF_HAVEIID = 64,
+        FADF_HAVEVARTYPE = 128,
+        FADF_BSTR = 256,
+        FADF_UNKNOWN = 512,
+        FADF_DISPATCH = 1024,
+        FADF_VARIANT = 2048,
+        FADF_RESERVED = 61448,
+    }
 
 namespace Windows.Win32.System.Com
 {
@@ -120,6 +169,22 @@ namespace Windows.Win32.System.Com
     {
         internal uint cbSize;
         internal unsafe byte* pBlobData;
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum CALLCONV : int
+    {
+        CC_FASTCALL = 0,
+        CC_CDECL = 1,
+        CC_MSCPASCAL = 2,
+        CC_PASCAL = 2,
+        CC_MACPASCAL = 3,
+        CC_STDCALL = 4,
+        CC_FPFASTCALL = 5,
+        CC_SYSCALL = 6,
+        CC_MPWCDECL = 7,
+        CC_MPWPASCAL = 8,
+        CC_MAX = 9,
     }
 
     [global::System.Flags]
@@ -238,6 +303,25 @@ namespace Windows.Win32.System.Com
         internal int scode;
     }
 
+    [global::System.Flags]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum FUNCFLAGS : ushort
+    {
+        FUNCFLAG_FRESTRICTED = 1,
+        FUNCFLAG_FSOURCE = 2,
+        FUNCFLAG_FBINDABLE = 4,
+        FUNCFLAG_FREQUESTEDIT = 8,
+        FUNCFLAG_FDISPLAYBIND = 16,
+        FUNCFLAG_FDEFAULTBIND = 32,
+        FUNCFLAG_FHIDDEN = 64,
+        FUNCFLAG_FUSESGETLASTERROR = 128,
+        FUNCFLAG_FDEFAULTCOLLELEM = 256,
+        FUNCFLAG_FUIDEFAULT = 512,
+        FUNCFLAG_FNONBROWSABLE = 1024,
+        FUNCFLAG_FREPLACEABLE = 2048,
+        FUNCFLAG_FIMMEDIATEBIND = 4096,
+    }
+
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal unsafe struct FUNCDESC
     {
@@ -283,6 +367,20 @@ namespace Windows.Win32.System.Com
         IDLFLAG_FRETVAL = 8,
     }
 
+    [global::System.Runtime.InteropServices.Guid("00020403-0000-0000-C000-000000000046")]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal unsafe struct ITypeComp
+    {
+        private void** lpVtbl;
+    }
+
+    [global::System.Runtime.InteropServices.Guid("00020401-0000-0000-C000-000000000046")]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal unsafe struct ITypeInfo
+    {
+        private void** lpVtbl;
+    }
+
     [global::System.Flags]
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal enum IMPLTYPEFLAGS : int
@@ -317,6 +415,30 @@ namespace Windows.Win32.System.Com
         internal int lLbound;
     }
 
+    [global::System.Flags]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum STGM : uint
+    {
+        STGM_DIRECT = 0u,
+        STGM_TRANSACTED = 65536u,
+        STGM_SIMPLE = 134217728u,
+        STGM_READ = 0u,
+        STGM_WRITE = 1u,
+        STGM_READWRITE = 2u,
+        STGM_SHARE_DENY_NONE = 64u,
+        STGM_SHARE_DENY_READ = 48u,
+        STGM_SHARE_DENY_WRITE = 32u,
+        STGM_SHARE_EXCLUSIVE = 16u,
+        STGM_PRIORITY = 262144u,
+        STGM_DELETEONRELEASE = 67108864u,
+        STGM_NOSCRATCH = 1048576u,
+        STGM_CREATE = 4096u,
+        STGM_CONVERT = 131072u,
+        STGM_FAILIFTHERE = 0u,
+        STGM_NOSNAPSHOT = 2097152u,
+        STGM_DIRECT_SWMR = 4194304u,
+    }
+
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal enum STATFLAG : int
     {
@@ -343,6 +465,20 @@ namespace Windows.Win32.System.Com
         internal ushort wMajorVerNum;
         internal ushort wMinorVerNum;
         internal ushort wLibFlags;
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum TYPEKIND : int
+    {
+        TKIND_ENUM = 0,
+        TKIND_RECORD = 1,
+        TKIND_MODULE = 2,
+        TKIND_INTERFACE = 3,
+        TKIND_DISPATCH = 4,
+        TKIND_COCLASS = 5,
+        TKIND_ALIAS = 6,
+        TKIND_UNION = 7,
+        TKIND_MAX = 8,
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
@@ -416,6 +552,24 @@ namespace Windows.Win32.System.Com
         VAR_CONST = 2,
         VAR_DISPATCH = 3,
     }
+    [global::System.Flags]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum VARFLAGS : ushort
+    {
+        VARFLAG_FREADONLY = 1,
+        VARFLAG_FSOURCE = 2,
+        VARFLAG_FBINDABLE = 4,
+        VARFLAG_FREQUESTEDIT = 8,
+        VARFLAG_FDISPLAYBIND = 16,
+        VARFLAG_FDEFAULTBIND = 32,
+        VARFLAG_FHIDDEN = 64,
+        VARFLAG_FRESTRICTED = 128,
+        VARFLAG_FDEFAULTCOLLELEM = 256,
+        VARFLAG_FUIDEFAULT = 512,
+        VARFLAG_FNONBROWSABLE = 1024,
+        VARFLAG_FREPLACEABLE = 2048,
+        VARFLAG_FIMMEDIATEBIND = 4096,
+    }
 }
 
 namespace Windows.Win32.System.Com.StructuredStorage
@@ -481,5 +635,97 @@ namespace Windows.Win32.System.Com.StructuredStorage
     {
         internal uint cElems;
         internal double* pElems;
+    }
+}
+
+namespace Windows.Win32.System.Ole
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal struct ARRAYDESC
+    {
+        internal global::Windows.Win32.System.Com.TYPEDESC tdescElem;
+        internal ushort cDims;
+        internal global::Windows.Win32.VariableLengthInlineArray<global::Windows.Win32.System.Com.SAFEARRAYBOUND> rgbounds;
+    }
+
+    [global::System.Runtime.InteropServices.Guid("0000002F-0000-0000-C000-000000000046")]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal unsafe struct IRecordInfo
+    {
+        private void** lpVtbl;
+    }
+
+    [global::System.Flags]
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum PARAMFLAGS : ushort
+    {
+        PARAMFLAG_NONE = 0,
+        PARAMFLAG_FIN = 1,
+        PARAMFLAG_FOUT = 2,
+        PARAMFLAG_FLCID = 4,
+        PARAMFLAG_FRETVAL = 8,
+        PARAMFLAG_FOPT = 16,
+        PARAMFLAG_FHASDEFAULT = 32,
+        PARAMFLAG_FHASCUSTDATA = 64,
+    }
+}
+
+namespace Windows.Win32.System.Variant
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
+    internal enum VARENUM : ushort
+    {
+        VT_EMPTY = 0,
+        VT_NULL = 1,
+        VT_I2 = 2,
+        VT_I4 = 3,
+        VT_R4 = 4,
+        VT_R8 = 5,
+        VT_CY = 6,
+        VT_DATE = 7,
+        VT_BSTR = 8,
+        VT_DISPATCH = 9,
+        VT_ERROR = 10,
+        VT_BOOL = 11,
+        VT_VARIANT = 12,
+        VT_UNKNOWN = 13,
+        VT_DECIMAL = 14,
+        VT_I1 = 16,
+        VT_UI1 = 17,
+        VT_UI2 = 18,
+        VT_UI4 = 19,
+        VT_I8 = 20,
+        VT_UI8 = 21,
+        VT_INT = 22,
+        VT_UINT = 23,
+        VT_VOID = 24,
+        VT_HRESULT = 25,
+        VT_PTR = 26,
+        VT_SAFEARRAY = 27,
+        VT_CARRAY = 28,
+        VT_USERDEFINED = 29,
+        VT_LPSTR = 30,
+        VT_LPWSTR = 31,
+        VT_RECORD = 36,
+        VT_INT_PTR = 37,
+        VT_UINT_PTR = 38,
+        VT_FILETIME = 64,
+        VT_BLOB = 65,
+        VT_STREAM = 66,
+        VT_STORAGE = 67,
+        VT_STREAMED_OBJECT = 68,
+        VT_STORED_OBJECT = 69,
+        VT_BLOB_OBJECT = 70,
+        VT_CF = 71,
+        VT_CLSID = 72,
+        VT_VERSIONED_STREAM = 73,
+        VT_BSTR_BLOB = 4095,
+        VT_VECTOR = 4096,
+        VT_ARRAY = 8192,
+        VT_BYREF = 16384,
+        VT_RESERVED = 32768,
+        VT_ILLEGAL = 65535,
+        VT_ILLEGALMASKED = 4095,
+        VT_TYPEMASK = 4095,
     }
 }

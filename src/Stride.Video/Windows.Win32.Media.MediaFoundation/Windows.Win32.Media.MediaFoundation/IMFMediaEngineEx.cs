@@ -11,7 +11,7 @@ using global::Windows.Win32.System.Com.StructuredStorage;
 namespace Windows.Win32.Media.MediaFoundation;
 
 [Guid("83015EAD-B1E6-40D0-A98A-37145FFE1AD1")]
-[System.Runtime.Versioning.SupportedOSPlatform("windows8.0")]
+[global::System.Runtime.Versioning.SupportedOSPlatform("windows8.0")]
 [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
 internal partial struct IMFMediaEngineEx : IVTable<IMFMediaEngineEx, IMFMediaEngineEx.Vtbl>, IVTable, IComIID
 {
@@ -1762,7 +1762,7 @@ internal partial struct IMFMediaEngineEx : IVTable<IMFMediaEngineEx, IMFMediaEng
     [ComImport]
     [Guid("83015EAD-B1E6-40D0-A98A-37145FFE1AD1")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.Versioning.SupportedOSPlatform("windows8.0")]
+    [global::System.Runtime.Versioning.SupportedOSPlatform("windows8.0")]
     internal interface Interface : IMFMediaEngine.Interface
     {
         [PreserveSig]
