@@ -9,6 +9,7 @@ namespace Windows.Win32
     {
         static abstract unsafe global::Windows.Win32.System.Com.IUnknown.Vtbl* VTable { get; }
 
+        internal static readonly global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, nint> s_vtables = new();
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]

@@ -71,6 +71,118 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
         HRESULT Stat(STATSTG* pstatstg, uint grfStatFlag);
     }
 
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IStorage*, Guid*, void**, HRESULT>)lpVtbl[0])((IStorage*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IStorage*, uint>)lpVtbl[1])((IStorage*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IStorage*, uint>)lpVtbl[2])((IStorage*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void CreateStream(PCWSTR pwcsName, STGM grfMode, uint reserved1, uint reserved2, IStream** ppstm)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, STGM, uint, uint, IStream**, HRESULT>)lpVtbl[3])((IStorage*)Unsafe.AsPointer(ref this), pwcsName, grfMode, reserved1, reserved2, ppstm).ThrowOnFailure();
+    }
+
+    internal void OpenStream(PCWSTR pwcsName, [Optional] void* reserved1, STGM grfMode, uint reserved2, IStream** ppstm)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, void*, STGM, uint, IStream**, HRESULT>)lpVtbl[4])((IStorage*)Unsafe.AsPointer(ref this), pwcsName, reserved1, grfMode, reserved2, ppstm).ThrowOnFailure();
+    }
+
+    internal void CreateStorage(PCWSTR pwcsName, STGM grfMode, uint reserved1, uint reserved2, IStorage** ppstg)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, STGM, uint, uint, IStorage**, HRESULT>)lpVtbl[5])((IStorage*)Unsafe.AsPointer(ref this), pwcsName, grfMode, reserved1, reserved2, ppstg).ThrowOnFailure();
+    }
+
+    internal void OpenStorage(PCWSTR pwcsName, IStorage* pstgPriority, STGM grfMode, ushort** snbExclude, uint reserved, IStorage** ppstg)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, IStorage*, STGM, ushort**, uint, IStorage**, HRESULT>)lpVtbl[6])((IStorage*)Unsafe.AsPointer(ref this), pwcsName, pstgPriority, grfMode, snbExclude, reserved, ppstg).ThrowOnFailure();
+    }
+
+    internal void CopyTo(uint ciidExclude, [Optional] Guid* rgiidExclude, [Optional] ushort** snbExclude, IStorage* pstgDest)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, uint, Guid*, ushort**, IStorage*, HRESULT>)lpVtbl[7])((IStorage*)Unsafe.AsPointer(ref this), ciidExclude, rgiidExclude, snbExclude, pstgDest).ThrowOnFailure();
+    }
+
+    internal void MoveElementTo(PCWSTR pwcsName, IStorage* pstgDest, PCWSTR pwcsNewName, uint grfFlags)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, IStorage*, PCWSTR, uint, HRESULT>)lpVtbl[8])((IStorage*)Unsafe.AsPointer(ref this), pwcsName, pstgDest, pwcsNewName, grfFlags).ThrowOnFailure();
+    }
+
+    internal void Commit(uint grfCommitFlags)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, uint, HRESULT>)lpVtbl[9])((IStorage*)Unsafe.AsPointer(ref this), grfCommitFlags).ThrowOnFailure();
+    }
+
+    internal void Revert()
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, HRESULT>)lpVtbl[10])((IStorage*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void EnumElements([Optional] uint reserved1, [Optional] void* reserved2, [Optional] uint reserved3, IEnumSTATSTG** ppenum)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, uint, void*, uint, IEnumSTATSTG**, HRESULT>)lpVtbl[11])((IStorage*)Unsafe.AsPointer(ref this), reserved1, reserved2, reserved3, ppenum).ThrowOnFailure();
+    }
+
+    internal void DestroyElement(PCWSTR pwcsName)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, HRESULT>)lpVtbl[12])((IStorage*)Unsafe.AsPointer(ref this), pwcsName).ThrowOnFailure();
+    }
+
+    internal void RenameElement(PCWSTR pwcsOldName, PCWSTR pwcsNewName)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, PCWSTR, HRESULT>)lpVtbl[13])((IStorage*)Unsafe.AsPointer(ref this), pwcsOldName, pwcsNewName).ThrowOnFailure();
+    }
+
+    internal void SetElementTimes(PCWSTR pwcsName, FILETIME* pctime, FILETIME* patime, FILETIME* pmtime)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, PCWSTR, FILETIME*, FILETIME*, FILETIME*, HRESULT>)lpVtbl[14])((IStorage*)Unsafe.AsPointer(ref this), pwcsName, pctime, patime, pmtime).ThrowOnFailure();
+    }
+
+    internal void SetClass(Guid* clsid)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, Guid*, HRESULT>)lpVtbl[15])((IStorage*)Unsafe.AsPointer(ref this), clsid).ThrowOnFailure();
+    }
+
+    internal void SetStateBits(uint grfStateBits, uint grfMask)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, uint, uint, HRESULT>)lpVtbl[16])((IStorage*)Unsafe.AsPointer(ref this), grfStateBits, grfMask).ThrowOnFailure();
+    }
+
+    internal void Stat(STATSTG* pstatstg, uint grfStatFlag)
+    {
+        ((delegate* unmanaged[Stdcall]<IStorage*, STATSTG*, uint, HRESULT>)lpVtbl[17])((IStorage*)Unsafe.AsPointer(ref this), pstatstg, grfStatFlag).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<IStorage, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->CreateStream_4 = &CreateStream;
+        vtable->OpenStream_5 = &OpenStream;
+        vtable->CreateStorage_6 = &CreateStorage;
+        vtable->OpenStorage_7 = &OpenStorage;
+        vtable->CopyTo_8 = &CopyTo;
+        vtable->MoveElementTo_9 = &MoveElementTo;
+        vtable->Commit_10 = &Commit;
+        vtable->Revert_11 = &Revert;
+        vtable->EnumElements_12 = &EnumElements;
+        vtable->DestroyElement_13 = &DestroyElement;
+        vtable->RenameElement_14 = &RenameElement;
+        vtable->SetElementTimes_15 = &SetElementTimes;
+        vtable->SetClass_16 = &SetClass;
+        vtable->SetStateBits_17 = &SetStateBits;
+        vtable->Stat_18 = &Stat;
+    }
+
     [StructLayout(LayoutKind.Sequential)]
     internal unsafe struct Vtbl
     {

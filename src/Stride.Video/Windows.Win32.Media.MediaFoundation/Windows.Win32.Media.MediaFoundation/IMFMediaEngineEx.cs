@@ -2003,6 +2003,502 @@ internal partial struct IMFMediaEngineEx : IVTable<IMFMediaEngineEx, IMFMediaEng
         HRESULT EnableTimeUpdateTimer(BOOL fEnableTimer);
     }
 
+    internal unsafe HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal unsafe uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint>)lpVtbl[1])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint>)lpVtbl[2])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void GetError(IMFMediaError** ppError)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IMFMediaError**, HRESULT>)lpVtbl[3])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), ppError).ThrowOnFailure();
+    }
+
+    internal unsafe void SetErrorCode(MF_MEDIA_ENGINE_ERR error)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF_MEDIA_ENGINE_ERR, HRESULT>)lpVtbl[4])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), error).ThrowOnFailure();
+    }
+
+    internal unsafe void SetSourceElements(IMFMediaEngineSrcElements* pSrcElements)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IMFMediaEngineSrcElements*, HRESULT>)lpVtbl[5])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pSrcElements).ThrowOnFailure();
+    }
+
+    internal unsafe void SetSource(BSTR pUrl)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BSTR, HRESULT>)lpVtbl[6])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pUrl).ThrowOnFailure();
+    }
+
+    internal unsafe void GetCurrentSource(BSTR* ppUrl)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BSTR*, HRESULT>)lpVtbl[7])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), ppUrl).ThrowOnFailure();
+    }
+
+    internal unsafe ushort GetNetworkState()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, ushort>)lpVtbl[8])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe MF_MEDIA_ENGINE_PRELOAD GetPreload()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF_MEDIA_ENGINE_PRELOAD>)lpVtbl[9])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetPreload(MF_MEDIA_ENGINE_PRELOAD Preload)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF_MEDIA_ENGINE_PRELOAD, HRESULT>)lpVtbl[10])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), Preload).ThrowOnFailure();
+    }
+
+    internal unsafe void GetBuffered(IMFMediaTimeRange** ppBuffered)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IMFMediaTimeRange**, HRESULT>)lpVtbl[11])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), ppBuffered).ThrowOnFailure();
+    }
+
+    internal unsafe void Load()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HRESULT>)lpVtbl[12])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe void CanPlayType(BSTR type, MF_MEDIA_ENGINE_CANPLAY* pAnswer)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BSTR, MF_MEDIA_ENGINE_CANPLAY*, HRESULT>)lpVtbl[13])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), type, pAnswer).ThrowOnFailure();
+    }
+
+    internal unsafe ushort GetReadyState()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, ushort>)lpVtbl[14])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe BOOL IsSeeking()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[15])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe double GetCurrentTime()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double>)lpVtbl[16])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetCurrentTime(double seekTime)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, HRESULT>)lpVtbl[17])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), seekTime).ThrowOnFailure();
+    }
+
+    internal unsafe double GetStartTime()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double>)lpVtbl[18])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe double GetDuration()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double>)lpVtbl[19])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe BOOL IsPaused()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[20])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe double GetDefaultPlaybackRate()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double>)lpVtbl[21])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetDefaultPlaybackRate(double Rate)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, HRESULT>)lpVtbl[22])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), Rate).ThrowOnFailure();
+    }
+
+    internal unsafe double GetPlaybackRate()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double>)lpVtbl[23])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetPlaybackRate(double Rate)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, HRESULT>)lpVtbl[24])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), Rate).ThrowOnFailure();
+    }
+
+    internal unsafe void GetPlayed(IMFMediaTimeRange** ppPlayed)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IMFMediaTimeRange**, HRESULT>)lpVtbl[25])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), ppPlayed).ThrowOnFailure();
+    }
+
+    internal unsafe void GetSeekable(IMFMediaTimeRange** ppSeekable)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IMFMediaTimeRange**, HRESULT>)lpVtbl[26])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), ppSeekable).ThrowOnFailure();
+    }
+
+    internal unsafe BOOL IsEnded()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[27])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe BOOL GetAutoPlay()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[28])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetAutoPlay(BOOL AutoPlay)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[29])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), AutoPlay).ThrowOnFailure();
+    }
+
+    internal unsafe BOOL GetLoop()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[30])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetLoop(BOOL Loop)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[31])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), Loop).ThrowOnFailure();
+    }
+
+    internal unsafe void Play()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HRESULT>)lpVtbl[32])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe void Pause()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HRESULT>)lpVtbl[33])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe BOOL GetMuted()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[34])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetMuted(BOOL Muted)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[35])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), Muted).ThrowOnFailure();
+    }
+
+    internal unsafe double GetVolume()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double>)lpVtbl[36])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetVolume(double Volume)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, HRESULT>)lpVtbl[37])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), Volume).ThrowOnFailure();
+    }
+
+    internal unsafe BOOL HasVideo()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[38])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe BOOL HasAudio()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[39])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void GetNativeVideoSize([Optional] uint* cx, [Optional] uint* cy)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint*, uint*, HRESULT>)lpVtbl[40])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), cx, cy).ThrowOnFailure();
+    }
+
+    internal unsafe void GetVideoAspectRatio([Optional] uint* cx, [Optional] uint* cy)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint*, uint*, HRESULT>)lpVtbl[41])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), cx, cy).ThrowOnFailure();
+    }
+
+    internal unsafe void Shutdown()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HRESULT>)lpVtbl[42])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe void TransferVideoFrame(IUnknown* pDstSurf, [Optional] MFVideoNormalizedRect* pSrc, RECT* pDst, [Optional] MFARGB* pBorderClr)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IUnknown*, MFVideoNormalizedRect*, RECT*, MFARGB*, HRESULT>)lpVtbl[43])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pDstSurf, pSrc, pDst, pBorderClr).ThrowOnFailure();
+    }
+
+    internal unsafe void OnVideoStreamTick(long* pPts)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, long*, HRESULT>)lpVtbl[44])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pPts).ThrowOnFailure();
+    }
+
+    internal unsafe void SetSourceFromByteStream(IMFByteStream* pByteStream, BSTR pURL)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IMFByteStream*, BSTR, HRESULT>)lpVtbl[45])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pByteStream, pURL).ThrowOnFailure();
+    }
+
+    internal unsafe void GetStatistics(MF_MEDIA_ENGINE_STATISTIC StatisticID, PROPVARIANT* pStatistic)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF_MEDIA_ENGINE_STATISTIC, PROPVARIANT*, HRESULT>)lpVtbl[46])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), StatisticID, pStatistic).ThrowOnFailure();
+    }
+
+    internal unsafe void UpdateVideoStream([Optional] MFVideoNormalizedRect* pSrc, [Optional] RECT* pDst, [Optional] MFARGB* pBorderClr)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MFVideoNormalizedRect*, RECT*, MFARGB*, HRESULT>)lpVtbl[47])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pSrc, pDst, pBorderClr).ThrowOnFailure();
+    }
+
+    internal unsafe double GetBalance()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double>)lpVtbl[48])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void SetBalance(double balance)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, HRESULT>)lpVtbl[49])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), balance).ThrowOnFailure();
+    }
+
+    internal unsafe BOOL IsPlaybackRateSupported(double rate)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, BOOL>)lpVtbl[50])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), rate);
+    }
+
+    internal unsafe void FrameStep(BOOL Forward)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[51])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), Forward).ThrowOnFailure();
+    }
+
+    internal unsafe void GetResourceCharacteristics(uint* pCharacteristics)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint*, HRESULT>)lpVtbl[52])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pCharacteristics).ThrowOnFailure();
+    }
+
+    internal unsafe void GetPresentationAttribute(Guid* guidMFAttribute, PROPVARIANT* pvValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, Guid*, PROPVARIANT*, HRESULT>)lpVtbl[53])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), guidMFAttribute, pvValue).ThrowOnFailure();
+    }
+
+    internal unsafe void GetNumberOfStreams(uint* pdwStreamCount)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint*, HRESULT>)lpVtbl[54])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pdwStreamCount).ThrowOnFailure();
+    }
+
+    internal unsafe void GetStreamAttribute(uint dwStreamIndex, Guid* guidMFAttribute, PROPVARIANT* pvValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint, Guid*, PROPVARIANT*, HRESULT>)lpVtbl[55])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), dwStreamIndex, guidMFAttribute, pvValue).ThrowOnFailure();
+    }
+
+    internal unsafe void GetStreamSelection(uint dwStreamIndex, BOOL* pEnabled)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint, BOOL*, HRESULT>)lpVtbl[56])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), dwStreamIndex, pEnabled).ThrowOnFailure();
+    }
+
+    internal unsafe void SetStreamSelection(uint dwStreamIndex, BOOL Enabled)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint, BOOL, HRESULT>)lpVtbl[57])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), dwStreamIndex, Enabled).ThrowOnFailure();
+    }
+
+    internal unsafe void ApplyStreamSelections()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HRESULT>)lpVtbl[58])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe void IsProtected(BOOL* pProtected)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL*, HRESULT>)lpVtbl[59])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pProtected).ThrowOnFailure();
+    }
+
+    internal unsafe void InsertVideoEffect(IUnknown* pEffect, BOOL fOptional)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IUnknown*, BOOL, HRESULT>)lpVtbl[60])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pEffect, fOptional).ThrowOnFailure();
+    }
+
+    internal unsafe void InsertAudioEffect(IUnknown* pEffect, BOOL fOptional)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IUnknown*, BOOL, HRESULT>)lpVtbl[61])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pEffect, fOptional).ThrowOnFailure();
+    }
+
+    internal unsafe void RemoveAllEffects()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HRESULT>)lpVtbl[62])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe void SetTimelineMarkerTimer(double timeToFire)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, HRESULT>)lpVtbl[63])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), timeToFire).ThrowOnFailure();
+    }
+
+    internal unsafe void GetTimelineMarkerTimer(double* pTimeToFire)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double*, HRESULT>)lpVtbl[64])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pTimeToFire).ThrowOnFailure();
+    }
+
+    internal unsafe void CancelTimelineMarkerTimer()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HRESULT>)lpVtbl[65])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe BOOL IsStereo3D()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL>)lpVtbl[66])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void GetStereo3DFramePackingMode(MF_MEDIA_ENGINE_S3D_PACKING_MODE* packMode)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF_MEDIA_ENGINE_S3D_PACKING_MODE*, HRESULT>)lpVtbl[67])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), packMode).ThrowOnFailure();
+    }
+
+    internal unsafe void SetStereo3DFramePackingMode(MF_MEDIA_ENGINE_S3D_PACKING_MODE packMode)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF_MEDIA_ENGINE_S3D_PACKING_MODE, HRESULT>)lpVtbl[68])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), packMode).ThrowOnFailure();
+    }
+
+    internal unsafe void GetStereo3DRenderMode(MF3DVideoOutputType* outputType)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF3DVideoOutputType*, HRESULT>)lpVtbl[69])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), outputType).ThrowOnFailure();
+    }
+
+    internal unsafe void SetStereo3DRenderMode(MF3DVideoOutputType outputType)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, MF3DVideoOutputType, HRESULT>)lpVtbl[70])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), outputType).ThrowOnFailure();
+    }
+
+    internal unsafe void EnableWindowlessSwapchainMode(BOOL fEnable)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[71])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), fEnable).ThrowOnFailure();
+    }
+
+    internal unsafe void GetVideoSwapchainHandle(HANDLE* phSwapchain)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, HANDLE*, HRESULT>)lpVtbl[72])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), phSwapchain).ThrowOnFailure();
+    }
+
+    internal unsafe void EnableHorizontalMirrorMode(BOOL fEnable)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[73])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), fEnable).ThrowOnFailure();
+    }
+
+    internal unsafe void GetAudioStreamCategory(uint* pCategory)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint*, HRESULT>)lpVtbl[74])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pCategory).ThrowOnFailure();
+    }
+
+    internal unsafe void SetAudioStreamCategory(uint category)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint, HRESULT>)lpVtbl[75])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), category).ThrowOnFailure();
+    }
+
+    internal unsafe void GetAudioEndpointRole(uint* pRole)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint*, HRESULT>)lpVtbl[76])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pRole).ThrowOnFailure();
+    }
+
+    internal unsafe void SetAudioEndpointRole(uint role)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, uint, HRESULT>)lpVtbl[77])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), role).ThrowOnFailure();
+    }
+
+    internal unsafe void GetRealTimeMode(BOOL* pfEnabled)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL*, HRESULT>)lpVtbl[78])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pfEnabled).ThrowOnFailure();
+    }
+
+    internal unsafe void SetRealTimeMode(BOOL fEnable)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[79])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), fEnable).ThrowOnFailure();
+    }
+
+    internal unsafe void SetCurrentTimeEx(double seekTime, MF_MEDIA_ENGINE_SEEK_MODE seekMode)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, double, MF_MEDIA_ENGINE_SEEK_MODE, HRESULT>)lpVtbl[80])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), seekTime, seekMode).ThrowOnFailure();
+    }
+
+    internal unsafe void EnableTimeUpdateTimer(BOOL fEnableTimer)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, BOOL, HRESULT>)lpVtbl[81])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), fEnableTimer).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static unsafe void IVTable<IMFMediaEngineEx, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetError_4 = &GetError;
+        vtable->SetErrorCode_5 = &SetErrorCode;
+        vtable->SetSourceElements_6 = &SetSourceElements;
+        vtable->SetSource_7 = &SetSource;
+        vtable->GetCurrentSource_8 = &GetCurrentSource;
+        vtable->GetNetworkState_9 = &GetNetworkState;
+        vtable->GetPreload_10 = &GetPreload;
+        vtable->SetPreload_11 = &SetPreload;
+        vtable->GetBuffered_12 = &GetBuffered;
+        vtable->Load_13 = &Load;
+        vtable->CanPlayType_14 = &CanPlayType;
+        vtable->GetReadyState_15 = &GetReadyState;
+        vtable->IsSeeking_16 = &IsSeeking;
+        vtable->GetCurrentTime_17 = &GetCurrentTime;
+        vtable->SetCurrentTime_18 = &SetCurrentTime;
+        vtable->GetStartTime_19 = &GetStartTime;
+        vtable->GetDuration_20 = &GetDuration;
+        vtable->IsPaused_21 = &IsPaused;
+        vtable->GetDefaultPlaybackRate_22 = &GetDefaultPlaybackRate;
+        vtable->SetDefaultPlaybackRate_23 = &SetDefaultPlaybackRate;
+        vtable->GetPlaybackRate_24 = &GetPlaybackRate;
+        vtable->SetPlaybackRate_25 = &SetPlaybackRate;
+        vtable->GetPlayed_26 = &GetPlayed;
+        vtable->GetSeekable_27 = &GetSeekable;
+        vtable->IsEnded_28 = &IsEnded;
+        vtable->GetAutoPlay_29 = &GetAutoPlay;
+        vtable->SetAutoPlay_30 = &SetAutoPlay;
+        vtable->GetLoop_31 = &GetLoop;
+        vtable->SetLoop_32 = &SetLoop;
+        vtable->Play_33 = &Play;
+        vtable->Pause_34 = &Pause;
+        vtable->GetMuted_35 = &GetMuted;
+        vtable->SetMuted_36 = &SetMuted;
+        vtable->GetVolume_37 = &GetVolume;
+        vtable->SetVolume_38 = &SetVolume;
+        vtable->HasVideo_39 = &HasVideo;
+        vtable->HasAudio_40 = &HasAudio;
+        vtable->GetNativeVideoSize_41 = &GetNativeVideoSize;
+        vtable->GetVideoAspectRatio_42 = &GetVideoAspectRatio;
+        vtable->Shutdown_43 = &Shutdown;
+        vtable->TransferVideoFrame_44 = &TransferVideoFrame;
+        vtable->OnVideoStreamTick_45 = &OnVideoStreamTick;
+        vtable->SetSourceFromByteStream_46 = &SetSourceFromByteStream;
+        vtable->GetStatistics_47 = &GetStatistics;
+        vtable->UpdateVideoStream_48 = &UpdateVideoStream;
+        vtable->GetBalance_49 = &GetBalance;
+        vtable->SetBalance_50 = &SetBalance;
+        vtable->IsPlaybackRateSupported_51 = &IsPlaybackRateSupported;
+        vtable->FrameStep_52 = &FrameStep;
+        vtable->GetResourceCharacteristics_53 = &GetResourceCharacteristics;
+        vtable->GetPresentationAttribute_54 = &GetPresentationAttribute;
+        vtable->GetNumberOfStreams_55 = &GetNumberOfStreams;
+        vtable->GetStreamAttribute_56 = &GetStreamAttribute;
+        vtable->GetStreamSelection_57 = &GetStreamSelection;
+        vtable->SetStreamSelection_58 = &SetStreamSelection;
+        vtable->ApplyStreamSelections_59 = &ApplyStreamSelections;
+        vtable->IsProtected_60 = &IsProtected;
+        vtable->InsertVideoEffect_61 = &InsertVideoEffect;
+        vtable->InsertAudioEffect_62 = &InsertAudioEffect;
+        vtable->RemoveAllEffects_63 = &RemoveAllEffects;
+        vtable->SetTimelineMarkerTimer_64 = &SetTimelineMarkerTimer;
+        vtable->GetTimelineMarkerTimer_65 = &GetTimelineMarkerTimer;
+        vtable->CancelTimelineMarkerTimer_66 = &CancelTimelineMarkerTimer;
+        vtable->IsStereo3D_67 = &IsStereo3D;
+        vtable->GetStereo3DFramePackingMode_68 = &GetStereo3DFramePackingMode;
+        vtable->SetStereo3DFramePackingMode_69 = &SetStereo3DFramePackingMode;
+        vtable->GetStereo3DRenderMode_70 = &GetStereo3DRenderMode;
+        vtable->SetStereo3DRenderMode_71 = &SetStereo3DRenderMode;
+        vtable->EnableWindowlessSwapchainMode_72 = &EnableWindowlessSwapchainMode;
+        vtable->GetVideoSwapchainHandle_73 = &GetVideoSwapchainHandle;
+        vtable->EnableHorizontalMirrorMode_74 = &EnableHorizontalMirrorMode;
+        vtable->GetAudioStreamCategory_75 = &GetAudioStreamCategory;
+        vtable->SetAudioStreamCategory_76 = &SetAudioStreamCategory;
+        vtable->GetAudioEndpointRole_77 = &GetAudioEndpointRole;
+        vtable->SetAudioEndpointRole_78 = &SetAudioEndpointRole;
+        vtable->GetRealTimeMode_79 = &GetRealTimeMode;
+        vtable->SetRealTimeMode_80 = &SetRealTimeMode;
+        vtable->SetCurrentTimeEx_81 = &SetCurrentTimeEx;
+        vtable->EnableTimeUpdateTimer_82 = &EnableTimeUpdateTimer;
+    }
+
     internal struct Vtbl
     {
         internal unsafe delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, Guid*, void**, HRESULT> QueryInterface_1;

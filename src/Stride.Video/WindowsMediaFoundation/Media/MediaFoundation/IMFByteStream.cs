@@ -64,6 +64,118 @@ internal unsafe partial struct IMFByteStream :
 		global::Windows.Win32.Foundation.HRESULT Close();
 	}
 
+	internal global::Windows.Win32.Foundation.HRESULT QueryInterface(global::System.Guid* riid, void** ppvObject)
+	{
+		return ((delegate* unmanaged[Stdcall]<IMFByteStream*, global::System.Guid*, void**, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[0])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), riid, ppvObject);
+	}
+
+	internal uint AddRef()
+	{
+		return ((delegate* unmanaged[Stdcall]<IMFByteStream*, uint>)lpVtbl[1])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this));
+	}
+
+	internal uint Release()
+	{
+		return ((delegate* unmanaged[Stdcall]<IMFByteStream*, uint>)lpVtbl[2])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this));
+	}
+
+	internal void GetCapabilities(uint* pdwCapabilities)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, uint*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[3])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pdwCapabilities).ThrowOnFailure();
+	}
+
+	internal void GetLength(ulong* pqwLength)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, ulong*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[4])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pqwLength).ThrowOnFailure();
+	}
+
+	internal void SetLength(ulong qwLength)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, ulong, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[5])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), qwLength).ThrowOnFailure();
+	}
+
+	internal void GetCurrentPosition(ulong* pqwPosition)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, ulong*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[6])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pqwPosition).ThrowOnFailure();
+	}
+
+	internal void SetCurrentPosition(ulong qwPosition)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, ulong, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[7])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), qwPosition).ThrowOnFailure();
+	}
+
+	internal void IsEndOfStream(global::Windows.Win32.Foundation.BOOL* pfEndOfStream)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Foundation.BOOL*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[8])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pfEndOfStream).ThrowOnFailure();
+	}
+
+	internal void Read(byte* pb, uint cb, uint* pcbRead)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, uint*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[9])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pb, cb, pcbRead).ThrowOnFailure();
+	}
+
+	internal void BeginRead(byte* pb, uint cb, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback, global::Windows.Win32.System.Com.IUnknown* punkState)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback*, global::Windows.Win32.System.Com.IUnknown*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[10])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pb, cb, pCallback, punkState).ThrowOnFailure();
+	}
+
+	internal void EndRead(global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult, uint* pcbRead)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult*, uint*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[11])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pResult, pcbRead).ThrowOnFailure();
+	}
+
+	internal void Write(byte* pb, uint cb, uint* pcbWritten)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, uint*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[12])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pb, cb, pcbWritten).ThrowOnFailure();
+	}
+
+	internal void BeginWrite(byte* pb, uint cb, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback* pCallback, global::Windows.Win32.System.Com.IUnknown* punkState)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, byte*, uint, global::Windows.Win32.Media.MediaFoundation.IMFAsyncCallback*, global::Windows.Win32.System.Com.IUnknown*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[13])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pb, cb, pCallback, punkState).ThrowOnFailure();
+	}
+
+	internal void EndWrite(global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult* pResult, uint* pcbWritten)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Media.MediaFoundation.IMFAsyncResult*, uint*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[14])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), pResult, pcbWritten).ThrowOnFailure();
+	}
+
+	internal void Seek(global::Windows.Win32.Media.MediaFoundation.MFBYTESTREAM_SEEK_ORIGIN SeekOrigin, long llSeekOffset, uint dwSeekFlags, ulong* pqwCurrentPosition)
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Media.MediaFoundation.MFBYTESTREAM_SEEK_ORIGIN, long, uint, ulong*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[15])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this), SeekOrigin, llSeekOffset, dwSeekFlags, pqwCurrentPosition).ThrowOnFailure();
+	}
+
+	internal void Flush()
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[16])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this)).ThrowOnFailure();
+	}
+
+	internal void Close()
+	{
+		((delegate* unmanaged[Stdcall]<IMFByteStream*, global::Windows.Win32.Foundation.HRESULT>)lpVtbl[17])((IMFByteStream*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref this)).ThrowOnFailure();
+	}
+
+	static ref readonly global::System.Guid IComIID.Guid => ref IID_Guid;
+
+	static void IVTable<IMFByteStream, Vtbl>.PopulateVTable(Vtbl* vtable)
+	{
+		ComHelpers.PopulateIUnknown(vtable);
+		vtable->GetCapabilities_4 = &GetCapabilities;
+		vtable->GetLength_5 = &GetLength;
+		vtable->SetLength_6 = &SetLength;
+		vtable->GetCurrentPosition_7 = &GetCurrentPosition;
+		vtable->SetCurrentPosition_8 = &SetCurrentPosition;
+		vtable->IsEndOfStream_9 = &IsEndOfStream;
+		vtable->Read_10 = &Read;
+		vtable->BeginRead_11 = &BeginRead;
+		vtable->EndRead_12 = &EndRead;
+		vtable->Write_13 = &Write;
+		vtable->BeginWrite_14 = &BeginWrite;
+		vtable->EndWrite_15 = &EndWrite;
+		vtable->Seek_16 = &Seek;
+		vtable->Flush_17 = &Flush;
+		vtable->Close_18 = &Close;
+	}
+
 	internal struct Vtbl
 	{
 		internal unsafe delegate* unmanaged[Stdcall]<IMFByteStream*, global::System.Guid*, void**, global::Windows.Win32.Foundation.HRESULT> QueryInterface_1;

@@ -107,6 +107,40 @@ internal partial struct IMFAsyncCallback : IVTable<IMFAsyncCallback, IMFAsyncCal
         unsafe HRESULT Invoke(IMFAsyncResult* pAsyncResult);
     }
 
+    internal unsafe HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncCallback*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFAsyncCallback*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal unsafe uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncCallback*, uint>)lpVtbl[1])((IMFAsyncCallback*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncCallback*, uint>)lpVtbl[2])((IMFAsyncCallback*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void GetParameters(uint* pdwFlags, uint* pdwQueue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAsyncCallback*, uint*, uint*, HRESULT>)lpVtbl[3])((IMFAsyncCallback*)Unsafe.AsPointer(ref this), pdwFlags, pdwQueue).ThrowOnFailure();
+    }
+
+    internal unsafe void Invoke(IMFAsyncResult* pAsyncResult)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAsyncCallback*, IMFAsyncResult*, HRESULT>)lpVtbl[4])((IMFAsyncCallback*)Unsafe.AsPointer(ref this), pAsyncResult).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static unsafe void IVTable<IMFAsyncCallback, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetParameters_4 = &GetParameters;
+        vtable->Invoke_5 = &Invoke;
+    }
+
     internal struct Vtbl
     {
         internal unsafe delegate* unmanaged[Stdcall]<IMFAsyncCallback*, Guid*, void**, HRESULT> QueryInterface_1;

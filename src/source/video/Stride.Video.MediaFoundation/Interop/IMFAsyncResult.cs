@@ -160,6 +160,58 @@ internal partial struct IMFAsyncResult : IVTable<IMFAsyncResult, IMFAsyncResult.
         unsafe IUnknown* GetStateNoAddRef();
     }
 
+    internal unsafe HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFAsyncResult*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal unsafe uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, uint>)lpVtbl[1])((IMFAsyncResult*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, uint>)lpVtbl[2])((IMFAsyncResult*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void GetState(IUnknown** ppunkState)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, IUnknown**, HRESULT>)lpVtbl[3])((IMFAsyncResult*)Unsafe.AsPointer(ref this), ppunkState).ThrowOnFailure();
+    }
+
+    internal unsafe void GetStatus()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, HRESULT>)lpVtbl[4])((IMFAsyncResult*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe void SetStatus(HRESULT hrStatus)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, HRESULT, HRESULT>)lpVtbl[5])((IMFAsyncResult*)Unsafe.AsPointer(ref this), hrStatus).ThrowOnFailure();
+    }
+
+    internal unsafe void GetObject(IUnknown** ppObject)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, IUnknown**, HRESULT>)lpVtbl[6])((IMFAsyncResult*)Unsafe.AsPointer(ref this), ppObject).ThrowOnFailure();
+    }
+
+    internal unsafe IUnknown* GetStateNoAddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, IUnknown*>)lpVtbl[7])((IMFAsyncResult*)Unsafe.AsPointer(ref this));
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static unsafe void IVTable<IMFAsyncResult, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetState_4 = &GetState;
+        vtable->GetStatus_5 = &GetStatus;
+        vtable->SetStatus_6 = &SetStatus;
+        vtable->GetObject_7 = &GetObject;
+        vtable->GetStateNoAddRef_8 = &GetStateNoAddRef;
+    }
+
     internal struct Vtbl
     {
         internal unsafe delegate* unmanaged[Stdcall]<IMFAsyncResult*, Guid*, void**, HRESULT> QueryInterface_1;

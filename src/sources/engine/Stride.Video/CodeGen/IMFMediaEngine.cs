@@ -868,6 +868,280 @@ internal unsafe partial struct IMFMediaEngine : IVTable<IMFMediaEngine, IMFMedia
         HRESULT OnVideoStreamTick(long* pPts);
     }
 
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFMediaEngine*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, uint>)lpVtbl[1])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, uint>)lpVtbl[2])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void GetError(IMFMediaError** ppError)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, IMFMediaError**, HRESULT>)lpVtbl[3])((IMFMediaEngine*)Unsafe.AsPointer(ref this), ppError).ThrowOnFailure();
+    }
+
+    internal void SetErrorCode(MF_MEDIA_ENGINE_ERR error)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, MF_MEDIA_ENGINE_ERR, HRESULT>)lpVtbl[4])((IMFMediaEngine*)Unsafe.AsPointer(ref this), error).ThrowOnFailure();
+    }
+
+    internal void SetSourceElements(IMFMediaEngineSrcElements* pSrcElements)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, IMFMediaEngineSrcElements*, HRESULT>)lpVtbl[5])((IMFMediaEngine*)Unsafe.AsPointer(ref this), pSrcElements).ThrowOnFailure();
+    }
+
+    internal void SetSource(BSTR pUrl)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BSTR, HRESULT>)lpVtbl[6])((IMFMediaEngine*)Unsafe.AsPointer(ref this), pUrl).ThrowOnFailure();
+    }
+
+    internal void GetCurrentSource(BSTR* ppUrl)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BSTR*, HRESULT>)lpVtbl[7])((IMFMediaEngine*)Unsafe.AsPointer(ref this), ppUrl).ThrowOnFailure();
+    }
+
+    internal ushort GetNetworkState()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, ushort>)lpVtbl[8])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal MF_MEDIA_ENGINE_PRELOAD GetPreload()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, MF_MEDIA_ENGINE_PRELOAD>)lpVtbl[9])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetPreload(MF_MEDIA_ENGINE_PRELOAD Preload)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, MF_MEDIA_ENGINE_PRELOAD, HRESULT>)lpVtbl[10])((IMFMediaEngine*)Unsafe.AsPointer(ref this), Preload).ThrowOnFailure();
+    }
+
+    internal void GetBuffered(IMFMediaTimeRange** ppBuffered)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, IMFMediaTimeRange**, HRESULT>)lpVtbl[11])((IMFMediaEngine*)Unsafe.AsPointer(ref this), ppBuffered).ThrowOnFailure();
+    }
+
+    internal void Load()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, HRESULT>)lpVtbl[12])((IMFMediaEngine*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void CanPlayType(BSTR type, MF_MEDIA_ENGINE_CANPLAY* pAnswer)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BSTR, MF_MEDIA_ENGINE_CANPLAY*, HRESULT>)lpVtbl[13])((IMFMediaEngine*)Unsafe.AsPointer(ref this), type, pAnswer).ThrowOnFailure();
+    }
+
+    internal ushort GetReadyState()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, ushort>)lpVtbl[14])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal BOOL IsSeeking()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[15])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal double GetCurrentTime()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double>)lpVtbl[16])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetCurrentTime(double seekTime)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double, HRESULT>)lpVtbl[17])((IMFMediaEngine*)Unsafe.AsPointer(ref this), seekTime).ThrowOnFailure();
+    }
+
+    internal double GetStartTime()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double>)lpVtbl[18])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal double GetDuration()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double>)lpVtbl[19])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal BOOL IsPaused()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[20])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal double GetDefaultPlaybackRate()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double>)lpVtbl[21])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetDefaultPlaybackRate(double Rate)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double, HRESULT>)lpVtbl[22])((IMFMediaEngine*)Unsafe.AsPointer(ref this), Rate).ThrowOnFailure();
+    }
+
+    internal double GetPlaybackRate()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double>)lpVtbl[23])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetPlaybackRate(double Rate)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double, HRESULT>)lpVtbl[24])((IMFMediaEngine*)Unsafe.AsPointer(ref this), Rate).ThrowOnFailure();
+    }
+
+    internal void GetPlayed(IMFMediaTimeRange** ppPlayed)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, IMFMediaTimeRange**, HRESULT>)lpVtbl[25])((IMFMediaEngine*)Unsafe.AsPointer(ref this), ppPlayed).ThrowOnFailure();
+    }
+
+    internal void GetSeekable(IMFMediaTimeRange** ppSeekable)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, IMFMediaTimeRange**, HRESULT>)lpVtbl[26])((IMFMediaEngine*)Unsafe.AsPointer(ref this), ppSeekable).ThrowOnFailure();
+    }
+
+    internal BOOL IsEnded()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[27])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal BOOL GetAutoPlay()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[28])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetAutoPlay(BOOL AutoPlay)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL, HRESULT>)lpVtbl[29])((IMFMediaEngine*)Unsafe.AsPointer(ref this), AutoPlay).ThrowOnFailure();
+    }
+
+    internal BOOL GetLoop()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[30])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetLoop(BOOL Loop)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL, HRESULT>)lpVtbl[31])((IMFMediaEngine*)Unsafe.AsPointer(ref this), Loop).ThrowOnFailure();
+    }
+
+    internal void Play()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, HRESULT>)lpVtbl[32])((IMFMediaEngine*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void Pause()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, HRESULT>)lpVtbl[33])((IMFMediaEngine*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal BOOL GetMuted()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[34])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetMuted(BOOL Muted)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL, HRESULT>)lpVtbl[35])((IMFMediaEngine*)Unsafe.AsPointer(ref this), Muted).ThrowOnFailure();
+    }
+
+    internal double GetVolume()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double>)lpVtbl[36])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void SetVolume(double Volume)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, double, HRESULT>)lpVtbl[37])((IMFMediaEngine*)Unsafe.AsPointer(ref this), Volume).ThrowOnFailure();
+    }
+
+    internal BOOL HasVideo()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[38])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal BOOL HasAudio()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, BOOL>)lpVtbl[39])((IMFMediaEngine*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void GetNativeVideoSize([Optional] uint* cx, [Optional] uint* cy)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, uint*, uint*, HRESULT>)lpVtbl[40])((IMFMediaEngine*)Unsafe.AsPointer(ref this), cx, cy).ThrowOnFailure();
+    }
+
+    internal void GetVideoAspectRatio([Optional] uint* cx, [Optional] uint* cy)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, uint*, uint*, HRESULT>)lpVtbl[41])((IMFMediaEngine*)Unsafe.AsPointer(ref this), cx, cy).ThrowOnFailure();
+    }
+
+    internal void Shutdown()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, HRESULT>)lpVtbl[42])((IMFMediaEngine*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void TransferVideoFrame(IUnknown* pDstSurf, [Optional] MFVideoNormalizedRect* pSrc, RECT* pDst, [Optional] MFARGB* pBorderClr)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, IUnknown*, MFVideoNormalizedRect*, RECT*, MFARGB*, HRESULT>)lpVtbl[43])((IMFMediaEngine*)Unsafe.AsPointer(ref this), pDstSurf, pSrc, pDst, pBorderClr).ThrowOnFailure();
+    }
+
+    internal void OnVideoStreamTick(long* pPts)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, long*, HRESULT>)lpVtbl[44])((IMFMediaEngine*)Unsafe.AsPointer(ref this), pPts).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<IMFMediaEngine, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetError_4 = &GetError;
+        vtable->SetErrorCode_5 = &SetErrorCode;
+        vtable->SetSourceElements_6 = &SetSourceElements;
+        vtable->SetSource_7 = &SetSource;
+        vtable->GetCurrentSource_8 = &GetCurrentSource;
+        vtable->GetNetworkState_9 = &GetNetworkState;
+        vtable->GetPreload_10 = &GetPreload;
+        vtable->SetPreload_11 = &SetPreload;
+        vtable->GetBuffered_12 = &GetBuffered;
+        vtable->Load_13 = &Load;
+        vtable->CanPlayType_14 = &CanPlayType;
+        vtable->GetReadyState_15 = &GetReadyState;
+        vtable->IsSeeking_16 = &IsSeeking;
+        vtable->GetCurrentTime_17 = &GetCurrentTime;
+        vtable->SetCurrentTime_18 = &SetCurrentTime;
+        vtable->GetStartTime_19 = &GetStartTime;
+        vtable->GetDuration_20 = &GetDuration;
+        vtable->IsPaused_21 = &IsPaused;
+        vtable->GetDefaultPlaybackRate_22 = &GetDefaultPlaybackRate;
+        vtable->SetDefaultPlaybackRate_23 = &SetDefaultPlaybackRate;
+        vtable->GetPlaybackRate_24 = &GetPlaybackRate;
+        vtable->SetPlaybackRate_25 = &SetPlaybackRate;
+        vtable->GetPlayed_26 = &GetPlayed;
+        vtable->GetSeekable_27 = &GetSeekable;
+        vtable->IsEnded_28 = &IsEnded;
+        vtable->GetAutoPlay_29 = &GetAutoPlay;
+        vtable->SetAutoPlay_30 = &SetAutoPlay;
+        vtable->GetLoop_31 = &GetLoop;
+        vtable->SetLoop_32 = &SetLoop;
+        vtable->Play_33 = &Play;
+        vtable->Pause_34 = &Pause;
+        vtable->GetMuted_35 = &GetMuted;
+        vtable->SetMuted_36 = &SetMuted;
+        vtable->GetVolume_37 = &GetVolume;
+        vtable->SetVolume_38 = &SetVolume;
+        vtable->HasVideo_39 = &HasVideo;
+        vtable->HasAudio_40 = &HasAudio;
+        vtable->GetNativeVideoSize_41 = &GetNativeVideoSize;
+        vtable->GetVideoAspectRatio_42 = &GetVideoAspectRatio;
+        vtable->Shutdown_43 = &Shutdown;
+        vtable->TransferVideoFrame_44 = &TransferVideoFrame;
+        vtable->OnVideoStreamTick_45 = &OnVideoStreamTick;
+    }
+
     internal struct Vtbl
     {
         internal delegate* unmanaged[Stdcall]<IMFMediaEngine*, Guid*, void**, HRESULT> QueryInterface_1;

@@ -17,6 +17,57 @@ internal unsafe partial struct IDispatch : IComIID
 
     internal static readonly Guid IID_Guid = new Guid(0x00020400, 0x0000, 0x0000, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46);
 
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IDispatch.QueryInterface']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IDispatch*, Guid*, void**, HRESULT>)lpVtbl[0])((IDispatch*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IDispatch.AddRef']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IDispatch*, uint>)lpVtbl[1])((IDispatch*)Unsafe.AsPointer(ref this));
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IDispatch.Release']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IDispatch*, uint>)lpVtbl[2])((IDispatch*)Unsafe.AsPointer(ref this));
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IDispatch.GetTypeInfoCount']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void GetTypeInfoCount(uint* pctinfo)
+    {
+        ((delegate* unmanaged[Stdcall]<IDispatch*, uint*, HRESULT>)lpVtbl[3])((IDispatch*)Unsafe.AsPointer(ref this), pctinfo).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IDispatch.GetTypeInfo']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void GetTypeInfo(uint iTInfo, uint lcid, ITypeInfo** ppTInfo)
+    {
+        ((delegate* unmanaged[Stdcall]<IDispatch*, uint, uint, ITypeInfo**, HRESULT>)lpVtbl[4])((IDispatch*)Unsafe.AsPointer(ref this), iTInfo, lcid, ppTInfo).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IDispatch.GetIDsOfNames']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void GetIDsOfNames(Guid* riid, PWSTR* rgszNames, uint cNames, uint lcid, int* rgDispId)
+    {
+        ((delegate* unmanaged[Stdcall]<IDispatch*, Guid*, PWSTR*, uint, uint, int*, HRESULT>)lpVtbl[5])((IDispatch*)Unsafe.AsPointer(ref this), riid, rgszNames, cNames, lcid, rgDispId).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IDispatch.Invoke']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void Invoke(int dispIdMember, Guid* riid, uint lcid, DISPATCH_FLAGS wFlags, DISPPARAMS* pDispParams, [Optional] VARIANT* pVarResult, [Optional] EXCEPINFO* pExcepInfo, [Optional] uint* puArgErr)
+    {
+        ((delegate* unmanaged[Stdcall]<IDispatch*, int, Guid*, uint, DISPATCH_FLAGS, DISPPARAMS*, VARIANT*, EXCEPINFO*, uint*, HRESULT>)lpVtbl[6])((IDispatch*)Unsafe.AsPointer(ref this), dispIdMember, riid, lcid, wFlags, pDispParams, pVarResult, pExcepInfo, puArgErr).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1815:Override equals and operator equals on value types", Justification="LibraryImport generated code will perform the value equality check.")]
     internal unsafe partial struct Vtbl
     {

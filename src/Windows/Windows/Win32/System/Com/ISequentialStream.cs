@@ -126,6 +126,50 @@ internal unsafe partial struct ISequentialStream : IVTable<ISequentialStream, IS
         unsafe HRESULT Write(void* pv, uint cb, [Optional] uint* pcbWritten);
     }
 
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:ISequentialStream.QueryInterface']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<ISequentialStream*, Guid*, void**, HRESULT>)lpVtbl[0])((ISequentialStream*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:ISequentialStream.AddRef']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<ISequentialStream*, uint>)lpVtbl[1])((ISequentialStream*)Unsafe.AsPointer(ref this));
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:ISequentialStream.Release']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<ISequentialStream*, uint>)lpVtbl[2])((ISequentialStream*)Unsafe.AsPointer(ref this));
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:ISequentialStream.Read']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal HRESULT Read(void* pv, uint cb, [Optional] uint* pcbRead)
+    {
+        return ((delegate* unmanaged[Stdcall]<ISequentialStream*, void*, uint, uint*, HRESULT>)lpVtbl[3])((ISequentialStream*)Unsafe.AsPointer(ref this), pv, cb, pcbRead);
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:ISequentialStream.Write']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal HRESULT Write(void* pv, uint cb, [Optional] uint* pcbWritten)
+    {
+        return ((delegate* unmanaged[Stdcall]<ISequentialStream*, void*, uint, uint*, HRESULT>)lpVtbl[4])((ISequentialStream*)Unsafe.AsPointer(ref this), pv, cb, pcbWritten);
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<ISequentialStream, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->Read_4 = &Read;
+        vtable->Write_5 = &Write;
+    }
+
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1815:Override equals and operator equals on value types", Justification="LibraryImport generated code will perform the value equality check.")]
     internal unsafe partial struct Vtbl
     {

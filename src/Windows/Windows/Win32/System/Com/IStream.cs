@@ -391,6 +391,122 @@ internal unsafe partial struct IStream : IVTable<IStream, IStream.Vtbl>, IVTable
         unsafe HRESULT Clone(IStream** ppstm);
     }
 
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.QueryInterface']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IStream*, Guid*, void**, HRESULT>)lpVtbl[0])((IStream*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.AddRef']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IStream*, uint>)lpVtbl[1])((IStream*)Unsafe.AsPointer(ref this));
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Release']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IStream*, uint>)lpVtbl[2])((IStream*)Unsafe.AsPointer(ref this));
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Read']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal HRESULT Read(void* pv, uint cb, [Optional] uint* pcbRead)
+    {
+        return ((delegate* unmanaged[Stdcall]<IStream*, void*, uint, uint*, HRESULT>)lpVtbl[3])((IStream*)Unsafe.AsPointer(ref this), pv, cb, pcbRead);
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Write']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal HRESULT Write(void* pv, uint cb, [Optional] uint* pcbWritten)
+    {
+        return ((delegate* unmanaged[Stdcall]<IStream*, void*, uint, uint*, HRESULT>)lpVtbl[4])((IStream*)Unsafe.AsPointer(ref this), pv, cb, pcbWritten);
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Seek']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void Seek(long dlibMove, SeekOrigin dwOrigin, [Optional] ulong* plibNewPosition)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, long, SeekOrigin, ulong*, HRESULT>)lpVtbl[5])((IStream*)Unsafe.AsPointer(ref this), dlibMove, dwOrigin, plibNewPosition).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.SetSize']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void SetSize(ulong libNewSize)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, ulong, HRESULT>)lpVtbl[6])((IStream*)Unsafe.AsPointer(ref this), libNewSize).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.CopyTo']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void CopyTo(IStream* pstm, ulong cb, [Optional] ulong* pcbRead, [Optional] ulong* pcbWritten)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, IStream*, ulong, ulong*, ulong*, HRESULT>)lpVtbl[7])((IStream*)Unsafe.AsPointer(ref this), pstm, cb, pcbRead, pcbWritten).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Commit']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void Commit(uint grfCommitFlags)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, uint, HRESULT>)lpVtbl[8])((IStream*)Unsafe.AsPointer(ref this), grfCommitFlags).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Revert']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void Revert()
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, HRESULT>)lpVtbl[9])((IStream*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.LockRegion']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void LockRegion(ulong libOffset, ulong cb, uint dwLockType)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, ulong, ulong, uint, HRESULT>)lpVtbl[10])((IStream*)Unsafe.AsPointer(ref this), libOffset, cb, dwLockType).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.UnlockRegion']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void UnlockRegion(ulong libOffset, ulong cb, uint dwLockType)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, ulong, ulong, uint, HRESULT>)lpVtbl[11])((IStream*)Unsafe.AsPointer(ref this), libOffset, cb, dwLockType).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Stat']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void Stat(STATSTG* pstatstg, uint grfStatFlag)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, STATSTG*, uint, HRESULT>)lpVtbl[12])((IStream*)Unsafe.AsPointer(ref this), pstatstg, grfStatFlag).ThrowOnFailure();
+    }
+
+    /// <inheritdoc cref="NativeCodeGenerator" path="//member[@name='fn:IStream.Clone']/*" />
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
+    internal void Clone(IStream** ppstm)
+    {
+        ((delegate* unmanaged[Stdcall]<IStream*, IStream**, HRESULT>)lpVtbl[13])((IStream*)Unsafe.AsPointer(ref this), ppstm).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<IStream, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->Read_4 = &Read;
+        vtable->Write_5 = &Write;
+        vtable->Seek_6 = &Seek;
+        vtable->SetSize_7 = &SetSize;
+        vtable->CopyTo_8 = &CopyTo;
+        vtable->Commit_9 = &Commit;
+        vtable->Revert_10 = &Revert;
+        vtable->LockRegion_11 = &LockRegion;
+        vtable->UnlockRegion_12 = &UnlockRegion;
+        vtable->Stat_13 = &Stat;
+        vtable->Clone_14 = &Clone;
+    }
+
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1815:Override equals and operator equals on value types", Justification="LibraryImport generated code will perform the value equality check.")]
     internal unsafe partial struct Vtbl
     {

@@ -63,6 +63,34 @@ internal partial struct IMFMediaEngineNotify : IVTable<IMFMediaEngineNotify, IMF
         HRESULT EventNotify(uint @event, nuint param1, uint param2);
     }
 
+    internal unsafe HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineNotify*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFMediaEngineNotify*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal unsafe uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineNotify*, uint>)lpVtbl[1])((IMFMediaEngineNotify*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineNotify*, uint>)lpVtbl[2])((IMFMediaEngineNotify*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void EventNotify(uint @event, nuint param1, uint param2)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineNotify*, uint, nuint, uint, HRESULT>)lpVtbl[3])((IMFMediaEngineNotify*)Unsafe.AsPointer(ref this), @event, param1, param2).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static unsafe void IVTable<IMFMediaEngineNotify, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->EventNotify_4 = &EventNotify;
+    }
+
     internal struct Vtbl
     {
         internal unsafe delegate* unmanaged[Stdcall]<IMFMediaEngineNotify*, Guid*, void**, HRESULT> QueryInterface_1;
@@ -303,6 +331,64 @@ internal partial struct IMFMediaEngineSrcElements : IVTable<IMFMediaEngineSrcEle
         HRESULT RemoveAllElements();
     }
 
+    internal unsafe HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal unsafe uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, uint>)lpVtbl[1])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, uint>)lpVtbl[2])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe uint GetLength()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, uint>)lpVtbl[3])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void GetURL(uint index, BSTR* pURL)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, uint, BSTR*, HRESULT>)lpVtbl[4])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this), index, pURL).ThrowOnFailure();
+    }
+
+    internal unsafe void GetType(uint index, BSTR* pType)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, uint, BSTR*, HRESULT>)lpVtbl[5])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this), index, pType).ThrowOnFailure();
+    }
+
+    internal unsafe void GetMedia(uint index, BSTR* pMedia)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, uint, BSTR*, HRESULT>)lpVtbl[6])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this), index, pMedia).ThrowOnFailure();
+    }
+
+    internal unsafe void AddElement([Optional] BSTR pURL, [Optional] BSTR pType, [Optional] BSTR pMedia)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, BSTR, BSTR, BSTR, HRESULT>)lpVtbl[7])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this), pURL, pType, pMedia).ThrowOnFailure();
+    }
+
+    internal unsafe void RemoveAllElements()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, HRESULT>)lpVtbl[8])((IMFMediaEngineSrcElements*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static unsafe void IVTable<IMFMediaEngineSrcElements, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetLength_4 = &GetLength;
+        vtable->GetURL_5 = &GetURL;
+        vtable->GetType_6 = &GetType;
+        vtable->GetMedia_7 = &GetMedia;
+        vtable->AddElement_8 = &AddElement;
+        vtable->RemoveAllElements_9 = &RemoveAllElements;
+    }
+
     internal struct Vtbl
     {
         internal unsafe delegate* unmanaged[Stdcall]<IMFMediaEngineSrcElements*, Guid*, void**, HRESULT> QueryInterface_1;
@@ -432,6 +518,52 @@ internal partial struct IMFMediaError : IVTable<IMFMediaError, IMFMediaError.Vtb
 
         [PreserveSig]
         HRESULT SetExtendedErrorCode(HRESULT error);
+    }
+
+    internal unsafe HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaError*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFMediaError*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal unsafe uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaError*, uint>)lpVtbl[1])((IMFMediaError*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaError*, uint>)lpVtbl[2])((IMFMediaError*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe ushort GetErrorCode()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaError*, ushort>)lpVtbl[3])((IMFMediaError*)Unsafe.AsPointer(ref this));
+    }
+
+    internal unsafe void GetExtendedErrorCode()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaError*, HRESULT>)lpVtbl[4])((IMFMediaError*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal unsafe void SetErrorCode(MF_MEDIA_ENGINE_ERR error)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaError*, MF_MEDIA_ENGINE_ERR, HRESULT>)lpVtbl[5])((IMFMediaError*)Unsafe.AsPointer(ref this), error).ThrowOnFailure();
+    }
+
+    internal unsafe void SetExtendedErrorCode(HRESULT error)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaError*, HRESULT, HRESULT>)lpVtbl[6])((IMFMediaError*)Unsafe.AsPointer(ref this), error).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static unsafe void IVTable<IMFMediaError, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetErrorCode_4 = &GetErrorCode;
+        vtable->GetExtendedErrorCode_5 = &GetExtendedErrorCode;
+        vtable->SetErrorCode_6 = &SetErrorCode;
+        vtable->SetExtendedErrorCode_7 = &SetExtendedErrorCode;
     }
 
     internal struct Vtbl

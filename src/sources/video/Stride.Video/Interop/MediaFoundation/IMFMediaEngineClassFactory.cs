@@ -149,6 +149,46 @@ namespace Windows.Win32.Media.MediaFoundation
         // methods along with the managed ABI methods provided by
         // the vtable of this interface.
         // This is used when a COM type is passed across the managed/native boundaries.
+        internal unsafe HRESULT QueryInterface(Guid* riid, void** ppvObject)
+        {
+            return ((delegate* unmanaged[Stdcall]<IMFMediaEngineClassFactory*, global::System.Guid*, void**, HRESULT>)lpVtbl[0])((IMFMediaEngineClassFactory*)Unsafe.AsPointer(ref this), riid, ppvObject);
+        }
+
+        internal unsafe uint AddRef()
+        {
+            return ((delegate* unmanaged[Stdcall]<IMFMediaEngineClassFactory*, uint>)lpVtbl[1])((IMFMediaEngineClassFactory*)Unsafe.AsPointer(ref this));
+        }
+
+        internal unsafe uint Release()
+        {
+            return ((delegate* unmanaged[Stdcall]<IMFMediaEngineClassFactory*, uint>)lpVtbl[2])((IMFMediaEngineClassFactory*)Unsafe.AsPointer(ref this));
+        }
+
+        internal unsafe void CreateInstance(uint dwFlags, IMFAttributes* pAttr, IMFMediaEngine** ppPlayer)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFMediaEngineClassFactory*, uint, IMFAttributes*, IMFMediaEngine**, HRESULT>)lpVtbl[3])((IMFMediaEngineClassFactory*)Unsafe.AsPointer(ref this), dwFlags, pAttr, ppPlayer).ThrowOnFailure();
+        }
+
+        internal unsafe void CreateTimeRange(IMFMediaTimeRange** ppTimeRange)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFMediaEngineClassFactory*, IMFMediaTimeRange**, HRESULT>)lpVtbl[4])((IMFMediaEngineClassFactory*)Unsafe.AsPointer(ref this), ppTimeRange).ThrowOnFailure();
+        }
+
+        internal unsafe void CreateError(IMFMediaError** ppError)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFMediaEngineClassFactory*, IMFMediaError**, HRESULT>)lpVtbl[5])((IMFMediaEngineClassFactory*)Unsafe.AsPointer(ref this), ppError).ThrowOnFailure();
+        }
+
+        static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+        static unsafe void IVTable<IMFMediaEngineClassFactory, Vtbl>.PopulateVTable(Vtbl* vtable)
+        {
+            ComHelpers.PopulateIUnknown(vtable);
+            vtable->CreateInstance_4 = &CreateInstance;
+            vtable->CreateTimeRange_5 = &CreateTimeRange;
+            vtable->CreateError_6 = &CreateError;
+        }
+
         internal struct Vtbl
         {
             // From IUnknown

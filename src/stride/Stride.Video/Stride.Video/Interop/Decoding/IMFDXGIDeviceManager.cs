@@ -371,6 +371,70 @@ namespace Windows.Win32.Media.MediaFoundation
             HRESULT UnlockDevice(HANDLE hDevice, BOOL fSaveState);
         }
 
+        internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+        {
+            return ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, global::System.Guid*, void**, HRESULT>)lpVtbl[0])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), riid, ppvObject);
+        }
+
+        internal uint AddRef()
+        {
+            return ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, uint>)lpVtbl[1])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this));
+        }
+
+        internal uint Release()
+        {
+            return ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, uint>)lpVtbl[2])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this));
+        }
+
+        internal void CloseDeviceHandle(HANDLE hDevice)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, HANDLE, HRESULT>)lpVtbl[3])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), hDevice).ThrowOnFailure();
+        }
+
+        internal void GetVideoService(HANDLE hDevice, Guid* riid, void** ppService)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, HANDLE, global::System.Guid*, void**, HRESULT>)lpVtbl[4])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), hDevice, riid, ppService).ThrowOnFailure();
+        }
+
+        internal void LockDevice(HANDLE hDevice, Guid* riid, void** ppUnkDevice, BOOL fBlock)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, HANDLE, global::System.Guid*, void**, BOOL, HRESULT>)lpVtbl[5])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), hDevice, riid, ppUnkDevice, fBlock).ThrowOnFailure();
+        }
+
+        internal void OpenDeviceHandle(HANDLE* phDevice)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, HANDLE*, HRESULT>)lpVtbl[6])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), phDevice).ThrowOnFailure();
+        }
+
+        internal void ResetDevice(IUnknown* pUnkDevice, uint resetToken)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, IUnknown*, uint, HRESULT>)lpVtbl[7])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), pUnkDevice, resetToken).ThrowOnFailure();
+        }
+
+        internal void TestDevice(HANDLE hDevice)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, HANDLE, HRESULT>)lpVtbl[8])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), hDevice).ThrowOnFailure();
+        }
+
+        internal void UnlockDevice(HANDLE hDevice, BOOL fSaveState)
+        {
+            ((delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, HANDLE, BOOL, HRESULT>)lpVtbl[9])((IMFDXGIDeviceManager*)Unsafe.AsPointer(ref this), hDevice, fSaveState).ThrowOnFailure();
+        }
+
+        static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+        static void IVTable<IMFDXGIDeviceManager, Vtbl>.PopulateVTable(Vtbl* vtable)
+        {
+            ComHelpers.PopulateIUnknown(vtable);
+            vtable->CloseDeviceHandle_4 = &CloseDeviceHandle;
+            vtable->GetVideoService_5 = &GetVideoService;
+            vtable->LockDevice_6 = &LockDevice;
+            vtable->OpenDeviceHandle_7 = &OpenDeviceHandle;
+            vtable->ResetDevice_8 = &ResetDevice;
+            vtable->TestDevice_9 = &TestDevice;
+            vtable->UnlockDevice_10 = &UnlockDevice;
+        }
+
         internal struct Vtbl
         {
             internal unsafe delegate* unmanaged[Stdcall]<IMFDXGIDeviceManager*, global::System.Guid*, void**, HRESULT> QueryInterface_1;

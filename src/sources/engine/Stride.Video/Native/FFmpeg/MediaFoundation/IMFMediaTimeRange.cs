@@ -173,6 +173,64 @@ internal unsafe partial struct IMFMediaTimeRange : IVTable<IMFMediaTimeRange, IM
         HRESULT Clear();
     }
 
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, uint>)lpVtbl[1])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, uint>)lpVtbl[2])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint GetLength()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, uint>)lpVtbl[3])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void GetStart(uint index, double* pStart)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, uint, double*, HRESULT>)lpVtbl[4])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this), index, pStart).ThrowOnFailure();
+    }
+
+    internal void GetEnd(uint index, double* pEnd)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, uint, double*, HRESULT>)lpVtbl[5])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this), index, pEnd).ThrowOnFailure();
+    }
+
+    internal BOOL ContainsTime(double time)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, double, BOOL>)lpVtbl[6])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this), time);
+    }
+
+    internal void AddRange(double startTime, double endTime)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, double, double, HRESULT>)lpVtbl[7])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this), startTime, endTime).ThrowOnFailure();
+    }
+
+    internal void Clear()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFMediaTimeRange*, HRESULT>)lpVtbl[8])((IMFMediaTimeRange*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<IMFMediaTimeRange, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetLength_4 = &GetLength;
+        vtable->GetStart_5 = &GetStart;
+        vtable->GetEnd_6 = &GetEnd;
+        vtable->ContainsTime_7 = &ContainsTime;
+        vtable->AddRange_8 = &AddRange;
+        vtable->Clear_9 = &Clear;
+    }
+
     [StructLayout(LayoutKind.Sequential)]
     internal struct Vtbl
     {

@@ -912,6 +912,208 @@ internal unsafe partial struct IMFAttributes : IVTable<IMFAttributes, IMFAttribu
             IMFAttributes* pDest);
     }
 
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, void**, HRESULT>)lpVtbl[0])((IMFAttributes*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAttributes*, uint>)lpVtbl[1])((IMFAttributes*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IMFAttributes*, uint>)lpVtbl[2])((IMFAttributes*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void GetItem(Guid* guidKey, [Optional] PROPVARIANT* pValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, PROPVARIANT*, HRESULT>)lpVtbl[3])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pValue).ThrowOnFailure();
+    }
+
+    internal void GetItemType(Guid* guidKey, MF_ATTRIBUTE_TYPE* pType)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, MF_ATTRIBUTE_TYPE*, HRESULT>)lpVtbl[4])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pType).ThrowOnFailure();
+    }
+
+    internal void CompareItem(Guid* guidKey, PROPVARIANT* Value, BOOL* pbResult)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, PROPVARIANT*, BOOL*, HRESULT>)lpVtbl[5])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, Value, pbResult).ThrowOnFailure();
+    }
+
+    internal void Compare([Optional] IMFAttributes* pTheirs, MF_ATTRIBUTES_MATCH_TYPE MatchType, BOOL* pbResult)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, IMFAttributes*, MF_ATTRIBUTES_MATCH_TYPE, BOOL*, HRESULT>)lpVtbl[6])((IMFAttributes*)Unsafe.AsPointer(ref this), pTheirs, MatchType, pbResult).ThrowOnFailure();
+    }
+
+    internal void GetUINT32(Guid* guidKey, uint* punValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, uint*, HRESULT>)lpVtbl[7])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, punValue).ThrowOnFailure();
+    }
+
+    internal void GetUINT64(Guid* guidKey, ulong* punValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, ulong*, HRESULT>)lpVtbl[8])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, punValue).ThrowOnFailure();
+    }
+
+    internal void GetDouble(Guid* guidKey, double* pfValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, double*, HRESULT>)lpVtbl[9])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pfValue).ThrowOnFailure();
+    }
+
+    internal void GetGUID(Guid* guidKey, Guid* pguidValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, Guid*, HRESULT>)lpVtbl[10])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pguidValue).ThrowOnFailure();
+    }
+
+    internal void GetStringLength(Guid* guidKey, uint* pcchLength)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, uint*, HRESULT>)lpVtbl[11])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pcchLength).ThrowOnFailure();
+    }
+
+    internal void GetString(Guid* guidKey, PWSTR pwszValue, uint cchBufSize, [Optional] uint* pcchLength)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, PWSTR, uint, uint*, HRESULT>)lpVtbl[12])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pwszValue, cchBufSize, pcchLength).ThrowOnFailure();
+    }
+
+    internal void GetAllocatedString(Guid* guidKey, PWSTR* ppwszValue, uint* pcchLength)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, PWSTR*, uint*, HRESULT>)lpVtbl[13])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, ppwszValue, pcchLength).ThrowOnFailure();
+    }
+
+    internal void GetBlobSize(Guid* guidKey, uint* pcbBlobSize)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, uint*, HRESULT>)lpVtbl[14])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pcbBlobSize).ThrowOnFailure();
+    }
+
+    internal void GetBlob(Guid* guidKey, byte* pBuf, uint cbBufSize, [Optional] uint* pcbBlobSize)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, byte*, uint, uint*, HRESULT>)lpVtbl[15])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pBuf, cbBufSize, pcbBlobSize).ThrowOnFailure();
+    }
+
+    internal void GetAllocatedBlob(Guid* guidKey, byte** ppBuf, uint* pcbSize)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, byte**, uint*, HRESULT>)lpVtbl[16])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, ppBuf, pcbSize).ThrowOnFailure();
+    }
+
+    internal void GetUnknown(Guid* guidKey, Guid* riid, void** ppv)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, Guid*, void**, HRESULT>)lpVtbl[17])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, riid, ppv).ThrowOnFailure();
+    }
+
+    internal void SetItem(Guid* guidKey, PROPVARIANT* Value)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, PROPVARIANT*, HRESULT>)lpVtbl[18])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, Value).ThrowOnFailure();
+    }
+
+    internal void DeleteItem(Guid* guidKey)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, HRESULT>)lpVtbl[19])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey).ThrowOnFailure();
+    }
+
+    internal void DeleteAllItems()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, HRESULT>)lpVtbl[20])((IMFAttributes*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void SetUINT32(Guid* guidKey, uint unValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, uint, HRESULT>)lpVtbl[21])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, unValue).ThrowOnFailure();
+    }
+
+    internal void SetUINT64(Guid* guidKey, ulong unValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, ulong, HRESULT>)lpVtbl[22])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, unValue).ThrowOnFailure();
+    }
+
+    internal void SetDouble(Guid* guidKey, double fValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, double, HRESULT>)lpVtbl[23])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, fValue).ThrowOnFailure();
+    }
+
+    internal void SetGUID(Guid* guidKey, Guid* guidValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, Guid*, HRESULT>)lpVtbl[24])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, guidValue).ThrowOnFailure();
+    }
+
+    internal void SetString(Guid* guidKey, PCWSTR wszValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, PCWSTR, HRESULT>)lpVtbl[25])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, wszValue).ThrowOnFailure();
+    }
+
+    internal void SetBlob(Guid* guidKey, byte* pBuf, uint cbBufSize)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, byte*, uint, HRESULT>)lpVtbl[26])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pBuf, cbBufSize).ThrowOnFailure();
+    }
+
+    internal void SetUnknown(Guid* guidKey, IUnknown* pUnknown)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, IUnknown*, HRESULT>)lpVtbl[27])((IMFAttributes*)Unsafe.AsPointer(ref this), guidKey, pUnknown).ThrowOnFailure();
+    }
+
+    internal void LockStore()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, HRESULT>)lpVtbl[28])((IMFAttributes*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void UnlockStore()
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, HRESULT>)lpVtbl[29])((IMFAttributes*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void GetCount(uint* pcItems)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, uint*, HRESULT>)lpVtbl[30])((IMFAttributes*)Unsafe.AsPointer(ref this), pcItems).ThrowOnFailure();
+    }
+
+    internal void GetItemByIndex(uint unIndex, Guid* pguidKey, [Optional] PROPVARIANT* pValue)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, uint, Guid*, PROPVARIANT*, HRESULT>)lpVtbl[31])((IMFAttributes*)Unsafe.AsPointer(ref this), unIndex, pguidKey, pValue).ThrowOnFailure();
+    }
+
+    internal void CopyAllItems(IMFAttributes* pDest)
+    {
+        ((delegate* unmanaged[Stdcall]<IMFAttributes*, IMFAttributes*, HRESULT>)lpVtbl[32])((IMFAttributes*)Unsafe.AsPointer(ref this), pDest).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<IMFAttributes, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetItem_4 = &GetItem;
+        vtable->GetItemType_5 = &GetItemType;
+        vtable->CompareItem_6 = &CompareItem;
+        vtable->Compare_7 = &Compare;
+        vtable->GetUINT32_8 = &GetUINT32;
+        vtable->GetUINT64_9 = &GetUINT64;
+        vtable->GetDouble_10 = &GetDouble;
+        vtable->GetGUID_11 = &GetGUID;
+        vtable->GetStringLength_12 = &GetStringLength;
+        vtable->GetString_13 = &GetString;
+        vtable->GetAllocatedString_14 = &GetAllocatedString;
+        vtable->GetBlobSize_15 = &GetBlobSize;
+        vtable->GetBlob_16 = &GetBlob;
+        vtable->GetAllocatedBlob_17 = &GetAllocatedBlob;
+        vtable->GetUnknown_18 = &GetUnknown;
+        vtable->SetItem_19 = &SetItem;
+        vtable->DeleteItem_20 = &DeleteItem;
+        vtable->DeleteAllItems_21 = &DeleteAllItems;
+        vtable->SetUINT32_22 = &SetUINT32;
+        vtable->SetUINT64_23 = &SetUINT64;
+        vtable->SetDouble_24 = &SetDouble;
+        vtable->SetGUID_25 = &SetGUID;
+        vtable->SetString_26 = &SetString;
+        vtable->SetBlob_27 = &SetBlob;
+        vtable->SetUnknown_28 = &SetUnknown;
+        vtable->LockStore_29 = &LockStore;
+        vtable->UnlockStore_30 = &UnlockStore;
+        vtable->GetCount_31 = &GetCount;
+        vtable->GetItemByIndex_32 = &GetItemByIndex;
+        vtable->CopyAllItems_33 = &CopyAllItems;
+    }
+
     internal struct Vtbl
     {
         internal delegate* unmanaged[Stdcall]<IMFAttributes*, Guid*, void**, HRESULT> QueryInterface_1;

@@ -314,6 +314,88 @@ internal unsafe partial struct ITypeLib : IVTable<ITypeLib, ITypeLib.Vtbl>, IVTa
         unsafe void ReleaseTLibAttr(TLIBATTR* pTLibAttr);
     }
 
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<ITypeLib*, Guid*, void**, HRESULT>)lpVtbl[0])((ITypeLib*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<ITypeLib*, uint>)lpVtbl[1])((ITypeLib*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<ITypeLib*, uint>)lpVtbl[2])((ITypeLib*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint GetTypeInfoCount()
+    {
+        return ((delegate* unmanaged[Stdcall]<ITypeLib*, uint>)lpVtbl[3])((ITypeLib*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void GetTypeInfo(uint index, ITypeInfo** ppTInfo)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, uint, ITypeInfo**, HRESULT>)lpVtbl[4])((ITypeLib*)Unsafe.AsPointer(ref this), index, ppTInfo).ThrowOnFailure();
+    }
+
+    internal void GetTypeInfoType(uint index, TYPEKIND* pTKind)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, uint, TYPEKIND*, HRESULT>)lpVtbl[5])((ITypeLib*)Unsafe.AsPointer(ref this), index, pTKind).ThrowOnFailure();
+    }
+
+    internal void GetTypeInfoOfGuid(Guid* guid, ITypeInfo** ppTinfo)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, Guid*, ITypeInfo**, HRESULT>)lpVtbl[6])((ITypeLib*)Unsafe.AsPointer(ref this), guid, ppTinfo).ThrowOnFailure();
+    }
+
+    internal void GetLibAttr(TLIBATTR** ppTLibAttr)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, TLIBATTR**, HRESULT>)lpVtbl[7])((ITypeLib*)Unsafe.AsPointer(ref this), ppTLibAttr).ThrowOnFailure();
+    }
+
+    internal void GetTypeComp(ITypeComp** ppTComp)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, ITypeComp**, HRESULT>)lpVtbl[8])((ITypeLib*)Unsafe.AsPointer(ref this), ppTComp).ThrowOnFailure();
+    }
+
+    internal void GetDocumentation(int index, [global::System.Runtime.InteropServices.Optional] BSTR* pBstrName, [global::System.Runtime.InteropServices.Optional] BSTR* pBstrDocString, uint* pdwHelpContext, [global::System.Runtime.InteropServices.Optional] BSTR* pBstrHelpFile)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, int, BSTR*, BSTR*, uint*, BSTR*, HRESULT>)lpVtbl[9])((ITypeLib*)Unsafe.AsPointer(ref this), index, pBstrName, pBstrDocString, pdwHelpContext, pBstrHelpFile).ThrowOnFailure();
+    }
+
+    internal void IsName(PWSTR szNameBuf, uint lHashVal, BOOL* pfName)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, PWSTR, uint, BOOL*, HRESULT>)lpVtbl[10])((ITypeLib*)Unsafe.AsPointer(ref this), szNameBuf, lHashVal, pfName).ThrowOnFailure();
+    }
+
+    internal void FindName(PWSTR szNameBuf, uint lHashVal, ITypeInfo** ppTInfo, int* rgMemId, ushort* pcFound)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, PWSTR, uint, ITypeInfo**, int*, ushort*, HRESULT>)lpVtbl[11])((ITypeLib*)Unsafe.AsPointer(ref this), szNameBuf, lHashVal, ppTInfo, rgMemId, pcFound).ThrowOnFailure();
+    }
+
+    internal void ReleaseTLibAttr(TLIBATTR* pTLibAttr)
+    {
+        ((delegate* unmanaged[Stdcall]<ITypeLib*, TLIBATTR*, void>)lpVtbl[12])((ITypeLib*)Unsafe.AsPointer(ref this), pTLibAttr);
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<ITypeLib, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->GetTypeInfoCount_4 = &GetTypeInfoCount;
+        vtable->GetTypeInfo_5 = &GetTypeInfo;
+        vtable->GetTypeInfoType_6 = &GetTypeInfoType;
+        vtable->GetTypeInfoOfGuid_7 = &GetTypeInfoOfGuid;
+        vtable->GetLibAttr_8 = &GetLibAttr;
+        vtable->GetTypeComp_9 = &GetTypeComp;
+        vtable->GetDocumentation_10 = &GetDocumentation;
+        vtable->IsName_11 = &IsName;
+        vtable->FindName_12 = &FindName;
+        vtable->ReleaseTLibAttr_13 = &ReleaseTLibAttr;
+    }
+
     internal struct Vtbl
     {
         internal unsafe delegate* unmanaged[Stdcall]<ITypeLib*, Guid*, void**, HRESULT> QueryInterface_1;

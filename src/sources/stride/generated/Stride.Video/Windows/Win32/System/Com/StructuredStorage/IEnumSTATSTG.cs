@@ -132,6 +132,52 @@ internal unsafe partial struct IEnumSTATSTG : IVTable<IEnumSTATSTG, IEnumSTATSTG
         unsafe HRESULT Clone(IEnumSTATSTG** ppenum);
     }
 
+    internal HRESULT QueryInterface(Guid* riid, void** ppvObject)
+    {
+        return ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, Guid*, void**, HRESULT>)lpVtbl[0])((IEnumSTATSTG*)Unsafe.AsPointer(ref this), riid, ppvObject);
+    }
+
+    internal uint AddRef()
+    {
+        return ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, uint>)lpVtbl[1])((IEnumSTATSTG*)Unsafe.AsPointer(ref this));
+    }
+
+    internal uint Release()
+    {
+        return ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, uint>)lpVtbl[2])((IEnumSTATSTG*)Unsafe.AsPointer(ref this));
+    }
+
+    internal void Next(uint celt, STATSTG* rgelt, [global::System.Runtime.InteropServices.Optional] uint* pceltFetched)
+    {
+        ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, uint, STATSTG*, uint*, HRESULT>)lpVtbl[3])((IEnumSTATSTG*)Unsafe.AsPointer(ref this), celt, rgelt, pceltFetched).ThrowOnFailure();
+    }
+
+    internal void Skip(uint celt)
+    {
+        ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, uint, HRESULT>)lpVtbl[4])((IEnumSTATSTG*)Unsafe.AsPointer(ref this), celt).ThrowOnFailure();
+    }
+
+    internal void Reset()
+    {
+        ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, HRESULT>)lpVtbl[5])((IEnumSTATSTG*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+    }
+
+    internal void Clone(IEnumSTATSTG** ppenum)
+    {
+        ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, IEnumSTATSTG**, HRESULT>)lpVtbl[6])((IEnumSTATSTG*)Unsafe.AsPointer(ref this), ppenum).ThrowOnFailure();
+    }
+
+    static ref readonly Guid IComIID.Guid => ref IID_Guid;
+
+    static void IVTable<IEnumSTATSTG, Vtbl>.PopulateVTable(Vtbl* vtable)
+    {
+        ComHelpers.PopulateIUnknown(vtable);
+        vtable->Next_4 = &Next;
+        vtable->Skip_5 = &Skip;
+        vtable->Reset_6 = &Reset;
+        vtable->Clone_7 = &Clone;
+    }
+
     internal struct Vtbl
     {
         internal unsafe delegate* unmanaged[Stdcall]<IEnumSTATSTG*, Guid*, void**, HRESULT> QueryInterface_1;
