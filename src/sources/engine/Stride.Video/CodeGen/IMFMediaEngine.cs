@@ -1088,9 +1088,9 @@ internal unsafe partial struct IMFMediaEngine : IVTable<IMFMediaEngine, IMFMedia
         ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, IUnknown*, MFVideoNormalizedRect*, RECT*, MFARGB*, HRESULT>)lpVtbl[43])((IMFMediaEngine*)Unsafe.AsPointer(ref this), pDstSurf, pSrc, pDst, pBorderClr).ThrowOnFailure();
     }
 
-    internal void OnVideoStreamTick(long* pPts)
+    internal HRESULT OnVideoStreamTick(long* pPts)
     {
-        ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, long*, HRESULT>)lpVtbl[44])((IMFMediaEngine*)Unsafe.AsPointer(ref this), pPts).ThrowOnFailure();
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngine*, long*, HRESULT>)lpVtbl[44])((IMFMediaEngine*)Unsafe.AsPointer(ref this), pPts);
     }
 
     static ref readonly Guid IComIID.Guid => ref IID_Guid;
