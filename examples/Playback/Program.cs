@@ -1,0 +1,2 @@
+System.Console.WriteLine("usage: Playback FILE SECONDS");
+return 1;
