@@ -133,6 +133,8 @@ namespace Windows.Win32.Media.MediaFoundation
     }
 }
 
+namespace Windows.Win32.System.Com
+{
     [global::System.Flags]
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal enum ADVANCED_FEATURE_FLAGS : ushort
@@ -151,8 +153,6 @@ namespace Windows.Win32.Media.MediaFoundation
         FADF_RESERVED = 61448,
     }
 
-namespace Windows.Win32.System.Com
-{
     [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Explicit)]
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal struct BINDPTR

@@ -180,9 +180,9 @@ internal partial struct IMFAsyncResult : IVTable<IMFAsyncResult, IMFAsyncResult.
         ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, IUnknown**, HRESULT>)lpVtbl[3])((IMFAsyncResult*)Unsafe.AsPointer(ref this), ppunkState).ThrowOnFailure();
     }
 
-    internal unsafe void GetStatus()
+    internal unsafe HRESULT GetStatus()
     {
-        ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, HRESULT>)lpVtbl[4])((IMFAsyncResult*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+        return ((delegate* unmanaged[Stdcall]<IMFAsyncResult*, HRESULT>)lpVtbl[4])((IMFAsyncResult*)Unsafe.AsPointer(ref this));
     }
 
     internal unsafe void SetStatus(HRESULT hrStatus)

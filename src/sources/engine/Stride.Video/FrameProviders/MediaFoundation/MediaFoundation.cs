@@ -540,9 +540,9 @@ internal partial struct IMFMediaError : IVTable<IMFMediaError, IMFMediaError.Vtb
         return ((delegate* unmanaged[Stdcall]<IMFMediaError*, ushort>)lpVtbl[3])((IMFMediaError*)Unsafe.AsPointer(ref this));
     }
 
-    internal unsafe void GetExtendedErrorCode()
+    internal unsafe HRESULT GetExtendedErrorCode()
     {
-        ((delegate* unmanaged[Stdcall]<IMFMediaError*, HRESULT>)lpVtbl[4])((IMFMediaError*)Unsafe.AsPointer(ref this)).ThrowOnFailure();
+        return ((delegate* unmanaged[Stdcall]<IMFMediaError*, HRESULT>)lpVtbl[4])((IMFMediaError*)Unsafe.AsPointer(ref this));
     }
 
     internal unsafe void SetErrorCode(MF_MEDIA_ENGINE_ERR error)
