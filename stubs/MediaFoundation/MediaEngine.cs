@@ -77,16 +77,7 @@ internal sealed unsafe class MediaEngine : IMFMediaEngineEx.Interface
         return S_OK;
     }
 
-    public HRESULT SetErrorCode(MF_MEDIA_ENGINE_ERR error)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        errorCode = error;
-        return S_OK;
-    }
+    public HRESULT SetErrorCode(MF_MEDIA_ENGINE_ERR error) => Change(() => errorCode = error);
 
     public HRESULT SetSourceElements(IMFMediaEngineSrcElements* pSrcElements)
     {
@@ -137,18 +128,7 @@ internal sealed unsafe class MediaEngine : IMFMediaEngineEx.Interface
 
     public double GetCurrentTime() => currentTime;
 
-    public HRESULT SetCurrentTime(double seekTime)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        currentTime = seekTime;
-        Raise(MediaEngineEvent.Seeking);
-        Raise(MediaEngineEvent.Seeked);
-        return S_OK;
-    }
+    public HRESULT SetCurrentTime(double seekTime) => Change(() => currentTime = seekTime, MediaEngineEvent.Seeking, MediaEngineEvent.Seeked);
 
     public HRESULT SetCurrentTimeEx(double seekTime, MF_MEDIA_ENGINE_SEEK_MODE seekMode) => SetCurrentTime(seekTime);
 
@@ -156,110 +136,31 @@ internal sealed unsafe class MediaEngine : IMFMediaEngineEx.Interface
 
     public double GetDefaultPlaybackRate() => defaultPlaybackRate;
 
-    public HRESULT SetDefaultPlaybackRate(double Rate)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        defaultPlaybackRate = Rate;
-        Raise(MediaEngineEvent.RateChange);
-        return S_OK;
-    }
+    public HRESULT SetDefaultPlaybackRate(double Rate) => Change(() => defaultPlaybackRate = Rate, MediaEngineEvent.RateChange);
 
     public double GetPlaybackRate() => playbackRate;
 
-    public HRESULT SetPlaybackRate(double Rate)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        playbackRate = Rate;
-        Raise(MediaEngineEvent.RateChange);
-        return S_OK;
-    }
+    public HRESULT SetPlaybackRate(double Rate) => Change(() => playbackRate = Rate, MediaEngineEvent.RateChange);
 
     public BOOL GetAutoPlay() => autoPlay;
 
-    public HRESULT SetAutoPlay(BOOL AutoPlay)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        autoPlay = AutoPlay;
-        return S_OK;
-    }
+    public HRESULT SetAutoPlay(BOOL AutoPlay) => Change(() => autoPlay = AutoPlay);
 
     public BOOL GetLoop() => loop;
 
-    public HRESULT SetLoop(BOOL Loop)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
+    public HRESULT SetLoop(BOOL Loop) => Change(() => loop = Loop);
 
-        loop = Loop;
-        return S_OK;
-    }
+    public HRESULT Play() => Change(() => paused = false, MediaEngineEvent.Play, MediaEngineEvent.Playing);
 
-    public HRESULT Play()
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        paused = false;
-        Raise(MediaEngineEvent.Play);
-        Raise(MediaEngineEvent.Playing);
-        return S_OK;
-    }
-
-    public HRESULT Pause()
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        paused = true;
-        Raise(MediaEngineEvent.Pause);
-        return S_OK;
-    }
+    public HRESULT Pause() => Change(() => paused = true, MediaEngineEvent.Pause);
 
     public BOOL GetMuted() => muted;
 
-    public HRESULT SetMuted(BOOL Muted)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        muted = Muted;
-        Raise(MediaEngineEvent.VolumeChange);
-        return S_OK;
-    }
+    public HRESULT SetMuted(BOOL Muted) => Change(() => muted = Muted, MediaEngineEvent.VolumeChange);
 
     public double GetVolume() => volume;
 
-    public HRESULT SetVolume(double Volume)
-    {
-        if (shutdown)
-        {
-            return MF_E_SHUTDOWN;
-        }
-
-        volume = Volume;
-        Raise(MediaEngineEvent.VolumeChange);
-        return S_OK;
-    }
+    public HRESULT SetVolume(double Volume) => Change(() => volume = Volume, MediaEngineEvent.VolumeChange);
 
     public HRESULT Shutdown()
     {
@@ -384,6 +285,23 @@ internal sealed unsafe class MediaEngine : IMFMediaEngineEx.Interface
     public HRESULT EnableTimeUpdateTimer(BOOL fEnableTimer) => NotImplemented();
 
     private HRESULT NotImplemented() => shutdown ? MF_E_SHUTDOWN : E_NOTIMPL;
+
+    /// <summary>Changes the state unless the engine is shut down, then raises the events of that change.</summary>
+    private HRESULT Change(Action change, params MediaEngineEvent[] events)
+    {
+        if (shutdown)
+        {
+            return MF_E_SHUTDOWN;
+        }
+
+        change();
+        foreach (MediaEngineEvent @event in events)
+        {
+            Raise(@event);
+        }
+
+        return S_OK;
+    }
 
     /// <summary>A set source: EMPTIED if one was set before, then LOADSTART and LOADEDMETADATA.</summary>
     private HRESULT ChangeSource(string? url)
