@@ -55,8 +55,9 @@ namespace Windows.Win32
             IUnknown* unknown = (IUnknown*)Instance.GetOrCreateComInterfaceForObject(managed, CreateComInterfaceFlags.None);
             try
             {
+                Guid iid = T.Guid;
                 void* pointer;
-                unknown->QueryInterface((Guid*)global::System.Runtime.CompilerServices.Unsafe.AsPointer(ref global::System.Runtime.CompilerServices.Unsafe.AsRef(in T.Guid)), &pointer).ThrowOnFailure();
+                unknown->QueryInterface(&iid, &pointer).ThrowOnFailure();
                 return (T*)pointer;
             }
             finally
