@@ -6,6 +6,7 @@ namespace MediaFoundationStandIn;
 internal static class HResults
 {
     internal static readonly HRESULT S_OK = (HRESULT)0;
+    internal static readonly HRESULT S_FALSE = (HRESULT)1;
     internal static readonly HRESULT E_NOTIMPL = (HRESULT)unchecked((int)0x80004001);
     internal static readonly HRESULT E_POINTER = (HRESULT)unchecked((int)0x80004003);
     internal static readonly HRESULT E_INVALIDARG = (HRESULT)unchecked((int)0x80070057);

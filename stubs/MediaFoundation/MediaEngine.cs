@@ -179,6 +179,9 @@ internal sealed unsafe class MediaEngine : IMFMediaEngineEx.Interface
     public HRESULT TransferVideoFrame(IUnknown* pDstSurf, MFVideoNormalizedRect* pSrc, RECT* pDst, MFARGB* pBorderClr)
         => shutdown ? MF_E_SHUTDOWN : E_NOTIMPL;
 
+    // Nothing is decoded, so there is never a new frame to draw: S_FALSE.
+    public HRESULT OnVideoStreamTick(long* pPts) => shutdown ? MF_E_SHUTDOWN : S_FALSE;
+
     // What no job calls: not implemented.
     public ushort GetNetworkState() => default;
 
@@ -211,8 +214,6 @@ internal sealed unsafe class MediaEngine : IMFMediaEngineEx.Interface
     public HRESULT GetNativeVideoSize(uint* cx, uint* cy) => NotImplemented();
 
     public HRESULT GetVideoAspectRatio(uint* cx, uint* cy) => NotImplemented();
-
-    public HRESULT OnVideoStreamTick(long* pPts) => NotImplemented();
 
     public HRESULT GetStatistics(MF_MEDIA_ENGINE_STATISTIC StatisticID, PROPVARIANT* pStatistic) => NotImplemented();
 

@@ -131,6 +131,7 @@ public unsafe class MediaFoundationTests
         Assert.True(engine->IsPaused());
         Assert.Equal((2.5, 2.0, 0.5), (engine->GetCurrentTime(), engine->GetPlaybackRate(), engine->GetVolume()));
         Assert.True(engine->GetMuted() && engine->GetLoop() && engine->GetAutoPlay());
+        Assert.Equal(1, (int)engine->OnVideoStreamTick(out _)); // S_FALSE: no new frame
         Assert.Equal(
             [MediaEngineEvent.LoadStart, MediaEngineEvent.LoadedMetadata, MediaEngineEvent.Play, MediaEngineEvent.Playing, MediaEngineEvent.Seeking,
              MediaEngineEvent.Seeked, MediaEngineEvent.RateChange, MediaEngineEvent.VolumeChange, MediaEngineEvent.VolumeChange, MediaEngineEvent.Pause],

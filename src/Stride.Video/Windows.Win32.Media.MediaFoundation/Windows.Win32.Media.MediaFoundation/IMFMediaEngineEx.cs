@@ -879,11 +879,11 @@ internal partial struct IMFMediaEngineEx : IVTable<IMFMediaEngineEx, IMFMediaEng
     }
 
     [OverloadResolutionPriority(1)]
-    internal unsafe void OnVideoStreamTick(out long pPts)
+    internal unsafe HRESULT OnVideoStreamTick(out long pPts)
     {
         fixed (long* ptsLocal = &pPts)
         {
-            this.OnVideoStreamTick(ptsLocal);
+            return this.OnVideoStreamTick(ptsLocal);
         }
     }
 
@@ -2223,9 +2223,9 @@ internal partial struct IMFMediaEngineEx : IVTable<IMFMediaEngineEx, IMFMediaEng
         ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, IUnknown*, MFVideoNormalizedRect*, RECT*, MFARGB*, HRESULT>)lpVtbl[43])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pDstSurf, pSrc, pDst, pBorderClr).ThrowOnFailure();
     }
 
-    internal unsafe void OnVideoStreamTick(long* pPts)
+    internal unsafe HRESULT OnVideoStreamTick(long* pPts)
     {
-        ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, long*, HRESULT>)lpVtbl[44])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pPts).ThrowOnFailure();
+        return ((delegate* unmanaged[Stdcall]<IMFMediaEngineEx*, long*, HRESULT>)lpVtbl[44])((IMFMediaEngineEx*)Unsafe.AsPointer(ref this), pPts);
     }
 
     internal unsafe void SetSourceFromByteStream(IMFByteStream* pByteStream, BSTR pURL)
