@@ -8,6 +8,7 @@ using Windows.Win32;
 using Windows.Win32.Foundation;
 using Windows.Win32.Media.MediaFoundation;
 using Windows.Win32.System.Com;
+using Windows.Win32.System.Com.StructuredStorage;
 using Xunit;
 
 namespace Stride.Video.Tests;
@@ -87,6 +88,26 @@ public unsafe class ComWrappersTests
         IMFMediaEngineSrcElements* pointer = StrideComWrappers.GetComPointer<IMFMediaEngineSrcElements>(new SourceElements("a.mp4", "b.mp4", "c.mp4"));
 
         Assert.Equal(3u, pointer->GetLength());
+        pointer->Release();
+    }
+
+    internal sealed class EndedEnumerator : IEnumSTATSTG.Interface
+    {
+        public HRESULT Next(uint celt, STATSTG* rgelt, uint* pceltFetched) => (HRESULT)1; // S_FALSE: no element left
+
+        public HRESULT Skip(uint celt) => (HRESULT)1;
+
+        public HRESULT Reset() => default;
+
+        public HRESULT Clone(IEnumSTATSTG** ppenum) => (HRESULT)unchecked((int)0x80004001);
+    }
+
+    [Fact]
+    public void EnumeratorEndComesBackAsSFalse()
+    {
+        IEnumSTATSTG* pointer = StrideComWrappers.GetComPointer<IEnumSTATSTG>(new EndedEnumerator());
+
+        Assert.Equal(1, (int)pointer->Next(new STATSTG[1]));
         pointer->Release();
     }
 

@@ -24,20 +24,20 @@ internal unsafe partial struct IEnumSTATSTG : IVTable<IEnumSTATSTG, IEnumSTATSTG
         }
     }
 
-    internal void Next(Span<STATSTG> rgelt, out uint pceltFetched)
+    internal HRESULT Next(Span<STATSTG> rgelt, out uint pceltFetched)
     {
         fixed (uint* ppceltFetched = &pceltFetched)
         fixed (STATSTG* prgelt = &rgelt.GetPinnableReference())
         {
-            this.Next((uint)rgelt.Length, prgelt, ppceltFetched);
+            return this.Next((uint)rgelt.Length, prgelt, ppceltFetched);
         }
     }
 
-    internal void Next(Span<STATSTG> rgelt)
+    internal HRESULT Next(Span<STATSTG> rgelt)
     {
         fixed (STATSTG* prgelt = &rgelt.GetPinnableReference())
         {
-            this.Next((uint)rgelt.Length, prgelt, null);
+            return this.Next((uint)rgelt.Length, prgelt, null);
         }
     }
 
@@ -147,9 +147,9 @@ internal unsafe partial struct IEnumSTATSTG : IVTable<IEnumSTATSTG, IEnumSTATSTG
         return ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, uint>)lpVtbl[2])((IEnumSTATSTG*)Unsafe.AsPointer(ref this));
     }
 
-    internal void Next(uint celt, STATSTG* rgelt, [global::System.Runtime.InteropServices.Optional] uint* pceltFetched)
+    internal HRESULT Next(uint celt, STATSTG* rgelt, [global::System.Runtime.InteropServices.Optional] uint* pceltFetched)
     {
-        ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, uint, STATSTG*, uint*, HRESULT>)lpVtbl[3])((IEnumSTATSTG*)Unsafe.AsPointer(ref this), celt, rgelt, pceltFetched).ThrowOnFailure();
+        return ((delegate* unmanaged[Stdcall]<IEnumSTATSTG*, uint, STATSTG*, uint*, HRESULT>)lpVtbl[3])((IEnumSTATSTG*)Unsafe.AsPointer(ref this), celt, rgelt, pceltFetched).ThrowOnFailure();
     }
 
     internal void Skip(uint celt)
