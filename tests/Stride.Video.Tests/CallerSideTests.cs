@@ -6,6 +6,8 @@ using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Windows.Win32;
+using Windows.Win32.Foundation;
+using Windows.Win32.System.Com;
 using Xunit;
 
 namespace Stride.Video.Tests;
@@ -89,6 +91,21 @@ public unsafe class CallerSideTests
         Assert.Equal(slots, checkedMethods);
         Assert.True(checkedMethods > 0);
     }
+
+    [Fact]
+    public void GetIDsOfNamesRefusesNamesAndIdsOfDifferentLengths()
+    {
+        nint* table = stackalloc nint[7];
+        table[5] = (nint)(delegate* unmanaged[Stdcall]<IDispatch*, Guid*, PWSTR*, uint, uint, int*, HRESULT>)&GetIDsOfNames;
+        IDispatch* dispatch = (IDispatch*)&table;
+        Guid iid = Guid.Empty;
+
+        Assert.Throws<ArgumentException>(() => dispatch->GetIDsOfNames(iid, new PWSTR[1], 0, Span<int>.Empty));
+        Assert.Throws<ArgumentException>(() => dispatch->GetIDsOfNames(iid, ReadOnlySpan<PWSTR>.Empty, 0, new int[1]));
+    }
+
+    [UnmanagedCallersOnly(CallConvs = [typeof(CallConvStdcall)])]
+    private static HRESULT GetIDsOfNames(IDispatch* pThis, Guid* riid, PWSTR* rgszNames, uint cNames, uint lcid, int* rgDispId) => default;
 
     /// <summary>QueryInterface for the struct's own IID gives a pointer to the same object; AddRef and Release count by one.</summary>
     private static void CheckIUnknown(Type s, nint pointer, Recorder recorder, byte* frame, List<string> failures)

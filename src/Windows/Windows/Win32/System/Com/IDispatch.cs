@@ -111,8 +111,8 @@ internal unsafe partial struct IDispatch : IComIID
         fixed (Guid* priid = &riid)
         fixed (int* prgDispId = &rgDispId.GetPinnableReference())
         {
-            if (!rgszNames.IsEmpty && !rgDispId.IsEmpty && rgszNames.Length != rgDispId.Length) { throw new ArgumentException(); }
-            GetIDsOfNames(priid, prgszNames, (uint)(rgDispId.IsEmpty ? rgszNames.Length : rgDispId.Length), lcid, prgDispId);
+            if (rgszNames.Length != rgDispId.Length) { throw new ArgumentException(); }
+            GetIDsOfNames(priid, prgszNames, (uint)rgDispId.Length, lcid, prgDispId);
         }
     }
 
