@@ -249,11 +249,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.GetCapabilities(pdwCapabilities);
+			return managed.GetCapabilities(pdwCapabilities);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -274,11 +274,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.GetLength(pqwLength);
+			return managed.GetLength(pqwLength);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -291,11 +291,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.SetLength(qwLength);
+			return managed.SetLength(qwLength);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -316,11 +316,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.GetCurrentPosition(pqwPosition);
+			return managed.GetCurrentPosition(pqwPosition);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -333,11 +333,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.SetCurrentPosition(qwPosition);
+			return managed.SetCurrentPosition(qwPosition);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -358,11 +358,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.IsEndOfStream(pfEndOfStream);
+			return managed.IsEndOfStream(pfEndOfStream);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -386,11 +386,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.Read(pb, cb, pcbRead);
+			return managed.Read(pb, cb, pcbRead);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -412,11 +412,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.BeginRead(pb, cb, pCallback, punkState);
+			return managed.BeginRead(pb, cb, pCallback, punkState);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -438,11 +438,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.EndRead(pResult, pcbRead);
+			return managed.EndRead(pResult, pcbRead);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -466,11 +466,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.Write(pb, cb, pcbWritten);
+			return managed.Write(pb, cb, pcbWritten);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -492,11 +492,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.BeginWrite(pb, cb, pCallback, punkState);
+			return managed.BeginWrite(pb, cb, pCallback, punkState);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -518,11 +518,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.EndWrite(pResult, pcbWritten);
+			return managed.EndWrite(pResult, pcbWritten);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -546,11 +546,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.Seek(SeekOrigin, llSeekOffset, dwSeekFlags, pqwCurrentPosition);
+			return managed.Seek(SeekOrigin, llSeekOffset, dwSeekFlags, pqwCurrentPosition);
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -563,11 +563,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.Flush();
+			return managed.Flush();
 		}
 		catch (global::System.Exception __ex)
 		{
@@ -580,11 +580,11 @@ internal unsafe partial struct IMFByteStream :
 	{
 		try
 		{
-			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var __pThis_native);
+			var __hrInternal = ComHelpers.UnwrapCCW<global::Windows.Win32.Media.MediaFoundation.IMFByteStream, global::Windows.Win32.Media.MediaFoundation.IMFByteStream.Interface>(pThis, out var managed);
 			if (__hrInternal.Failed)
 				return __hrInternal;
 
-			return __pThis_native.Close();
+			return managed.Close();
 		}
 		catch (global::System.Exception __ex)
 		{

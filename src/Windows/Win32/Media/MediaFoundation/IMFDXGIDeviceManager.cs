@@ -22,11 +22,11 @@ namespace Windows.Win32.Media.MediaFoundation
         [OverloadResolutionPriority(1)]
         internal HRESULT QueryInterface(in Guid riid, out void* ppvObject)
         {
-            fixed(void** ppvObject2 = &ppvObject)
+            fixed(void** ppvObjectLocal = &ppvObject)
             {
-                fixed(Guid* riid2 = &riid)
+                fixed(Guid* riidLocal = &riid)
                 {
-                    return QueryInterface(riid2, ppvObject2);
+                    return QueryInterface(riidLocal, ppvObjectLocal);
                 }
             }
         }
@@ -65,11 +65,11 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var __pThis);
+                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var managed);
                 if (hr.Failed)
                     return hr;
 
-                var __result = __pThis.CloseDeviceHandle(hDevice);
+                var __result = managed.CloseDeviceHandle(hDevice);
 
                 return __result;
             }
@@ -85,9 +85,9 @@ namespace Windows.Win32.Media.MediaFoundation
             bool hDevice_added_ref = false;
             try
             {
-                fixed(void** ppService2 = &ppService)
+                fixed(void** ppServiceLocal = &ppService)
                 {
-                    fixed(Guid* riid2 = &riid)
+                    fixed(Guid* riidLocal = &riid)
                     {
                         HANDLE __hDevice;
                         if (hDevice is not null)
@@ -100,7 +100,7 @@ namespace Windows.Win32.Media.MediaFoundation
                             throw new global::System.ArgumentNullException(nameof(hDevice));
                         }
                         
-                        GetVideoService(__hDevice, riid2, ppService2);
+                        GetVideoService(__hDevice, riidLocal, ppServiceLocal);
                     }
                 }
 
@@ -119,11 +119,11 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var __pThis);
+                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var managed);
                 if (hr.Failed)
                     return hr;
 
-                var __result = __pThis.GetVideoService(hDevice, riid, ppService);
+                var __result = managed.GetVideoService(hDevice, riid, ppService);
 
                 return __result;
             }
@@ -139,9 +139,9 @@ namespace Windows.Win32.Media.MediaFoundation
             bool hDevice_added_ref = false;
             try
             {
-                fixed(void** ppUnkDevice2 = &ppUnkDevice)
+                fixed(void** ppUnkDeviceLocal = &ppUnkDevice)
                 {
-                    fixed(Guid* riid2 = &riid)
+                    fixed(Guid* riidLocal = &riid)
                     {
                         HANDLE __hDevice;
                         if (hDevice is not null)
@@ -154,7 +154,7 @@ namespace Windows.Win32.Media.MediaFoundation
                             throw new global::System.ArgumentNullException(nameof(hDevice));
                         }
                         
-                        LockDevice(__hDevice, riid2, ppUnkDevice2, fBlock);
+                        LockDevice(__hDevice, riidLocal, ppUnkDeviceLocal, fBlock);
                     }
                 }
 
@@ -173,11 +173,11 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var __pThis);
+                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var managed);
                 if (hr.Failed)
                     return hr;
 
-                var __result = __pThis.LockDevice(hDevice, riid, ppUnkDevice, fBlock);
+                var __result = managed.LockDevice(hDevice, riid, ppUnkDevice, fBlock);
 
                 return __result;
             }
@@ -190,10 +190,10 @@ namespace Windows.Win32.Media.MediaFoundation
         [OverloadResolutionPriority(1)]
         internal void OpenDeviceHandle(out global::Microsoft.Win32.SafeHandles.SafeFileHandle phDevice)
         {
-            HANDLE phDevice_local;
-            OpenDeviceHandle(&phDevice_local);
+            HANDLE phDeviceLocal;
+            OpenDeviceHandle(&phDeviceLocal);
 
-            phDevice = new global::Microsoft.Win32.SafeHandles.SafeFileHandle((nint)phDevice_local.Value, true);
+            phDevice = new global::Microsoft.Win32.SafeHandles.SafeFileHandle((nint)phDeviceLocal.Value, true);
 
         }
 
@@ -202,11 +202,11 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var __pThis);
+                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var managed);
                 if (hr.Failed)
                     return hr;
 
-                var __result = __pThis.OpenDeviceHandle(phDevice);
+                var __result = managed.OpenDeviceHandle(phDevice);
 
                 return __result;
             }
@@ -221,11 +221,11 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var __pThis);
+                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var managed);
                 if (hr.Failed)
                     return hr;
 
-                var __result = __pThis.ResetDevice(pUnkDevice, resetToken);
+                var __result = managed.ResetDevice(pUnkDevice, resetToken);
 
                 return __result;
             }
@@ -269,11 +269,11 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var __pThis);
+                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var managed);
                 if (hr.Failed)
                     return hr;
 
-                var __result = __pThis.TestDevice(hDevice);
+                var __result = managed.TestDevice(hDevice);
 
                 return __result;
             }
@@ -317,11 +317,11 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var __pThis);
+                var hr = ComHelpers.UnwrapCCW<IMFDXGIDeviceManager, Interface>(pThis, out var managed);
                 if (hr.Failed)
                     return hr;
 
-                var __result = __pThis.UnlockDevice(hDevice, fSaveState);
+                var __result = managed.UnlockDevice(hDevice, fSaveState);
 
                 return __result;
             }

@@ -128,11 +128,11 @@ unsafe partial struct IMFMediaEngine
         where T : unmanaged
     {
         Guid riid = typeof(T).GUID;
-        void* outPtr52;
-        var _result = this.QueryInterface(&riid, &outPtr52);
+        void* pv;
+        var _result = this.QueryInterface(&riid, &pv);
         if (_result.Succeeded)
         {
-            ppv = (T*)outPtr52;
+            ppv = (T*)pv;
         }
         else
         {

@@ -19,9 +19,9 @@ namespace Windows.Win32.Media.MediaFoundation
         [OverloadResolutionPriority(1)]
         internal unsafe HRESULT QueryInterface(in global::System.Guid riid, out void* ppvObject)
         {
-            fixed (void** _ = &ppvObject)
-            fixed (global::System.Guid* __riid = &riid)
-                return QueryInterface(__riid, _);
+            fixed (void** ppvObjectLocal = &ppvObject)
+            fixed (global::System.Guid* riidLocal = &riid)
+                return QueryInterface(riidLocal, ppvObjectLocal);
         }
 
         [UnmanagedCallersOnly(CallConvs = [typeof(CallConvStdcall)])]
@@ -29,13 +29,13 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IMFMediaEngineClassFactory, global::Windows.Win32.Media.MediaFoundation.IMFMediaEngineClassFactory.Interface>(pThis, out var unwrapper);
+                HRESULT hr = ComHelpers.UnwrapCCW<IMFMediaEngineClassFactory, global::Windows.Win32.Media.MediaFoundation.IMFMediaEngineClassFactory.Interface>(pThis, out var managed);
                 if (hr.Failed)
                 {
                     return hr;
                 }
 
-                return unwrapper.CreateInstance(dwFlags, pAttr, ppPlayer);
+                return managed.CreateInstance(dwFlags, pAttr, ppPlayer);
             }
             catch (global::System.Exception ex)
             {
@@ -48,13 +48,13 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IMFMediaEngineClassFactory, global::Windows.Win32.Media.MediaFoundation.IMFMediaEngineClassFactory.Interface>(pThis, out var unwrapper);
+                HRESULT hr = ComHelpers.UnwrapCCW<IMFMediaEngineClassFactory, global::Windows.Win32.Media.MediaFoundation.IMFMediaEngineClassFactory.Interface>(pThis, out var managed);
                 if (hr.Failed)
                 {
                     return hr;
                 }
 
-                return unwrapper.CreateTimeRange(ppTimeRange);
+                return managed.CreateTimeRange(ppTimeRange);
             }
             catch (global::System.Exception ex)
             {
@@ -67,13 +67,13 @@ namespace Windows.Win32.Media.MediaFoundation
         {
             try
             {
-                HRESULT hr = ComHelpers.UnwrapCCW<IMFMediaEngineClassFactory, global::Windows.Win32.Media.MediaFoundation.IMFMediaEngineClassFactory.Interface>(pThis, out var unwrapper);
+                HRESULT hr = ComHelpers.UnwrapCCW<IMFMediaEngineClassFactory, global::Windows.Win32.Media.MediaFoundation.IMFMediaEngineClassFactory.Interface>(pThis, out var managed);
                 if (hr.Failed)
                 {
                     return hr;
                 }
 
-                return unwrapper.CreateError(ppError);
+                return managed.CreateError(ppError);
             }
             catch (global::System.Exception ex)
             {

@@ -275,7 +275,7 @@ internal partial struct IMFMediaEngineEx : IVTable<IMFMediaEngineEx, IMFMediaEng
         bool addedRef = false;
         try
         {
-            fixed (MF_MEDIA_ENGINE_CANPLAY* answer = &pAnswer)
+            fixed (MF_MEDIA_ENGINE_CANPLAY* pAnswerLocal = &pAnswer)
             {
                 BSTR typeString;
                 if (type != null)
@@ -288,7 +288,7 @@ internal partial struct IMFMediaEngineEx : IVTable<IMFMediaEngineEx, IMFMediaEng
                     throw new ArgumentNullException(nameof(type));
                 }
 
-                this.CanPlayType(typeString, answer);
+                this.CanPlayType(typeString, pAnswerLocal);
             }
         }
         finally

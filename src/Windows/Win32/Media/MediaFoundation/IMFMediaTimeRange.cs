@@ -19,10 +19,10 @@ internal unsafe partial struct IMFMediaTimeRange : IVTable<IMFMediaTimeRange, IM
     [OverloadResolutionPriority(1)]
     internal HRESULT QueryInterface(in Guid riid, out void* ppvObject)
     {
-        fixed (void** ppvObject2 = &ppvObject)
-        fixed (Guid* riid2 = &riid)
+        fixed (void** ppvObjectLocal = &ppvObject)
+        fixed (Guid* riidLocal = &riid)
         {
-            return QueryInterface(riid2, ppvObject2);
+            return QueryInterface(riidLocal, ppvObjectLocal);
         }
     }
 
@@ -45,9 +45,9 @@ internal unsafe partial struct IMFMediaTimeRange : IVTable<IMFMediaTimeRange, IM
     [OverloadResolutionPriority(1)]
     internal void GetStart(uint index, out double pStart)
     {
-        fixed (double* pStart2 = &pStart)
+        fixed (double* pStartLocal = &pStart)
         {
-            GetStart(index, pStart2);
+            GetStart(index, pStartLocal);
         }
     }
 
@@ -72,9 +72,9 @@ internal unsafe partial struct IMFMediaTimeRange : IVTable<IMFMediaTimeRange, IM
     [OverloadResolutionPriority(1)]
     internal void GetEnd(uint index, out double pEnd)
     {
-        fixed (double* pEnd2 = &pEnd)
+        fixed (double* pEndLocal = &pEnd)
         {
-            GetEnd(index, pEnd2);
+            GetEnd(index, pEndLocal);
         }
     }
 

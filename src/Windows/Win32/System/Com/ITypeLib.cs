@@ -144,13 +144,13 @@ internal unsafe partial struct ITypeLib : IVTable<ITypeLib, ITypeLib.Vtbl>, IVTa
     {
         fixed (uint* ppdwHelpContext = &pdwHelpContext)
         {
-            BSTR pBstrName2;
-            BSTR pBstrDocString2;
-            BSTR pBstrHelpFile2;
-            this.GetDocumentation(index, &pBstrName2, &pBstrDocString2, ppdwHelpContext, &pBstrHelpFile2);
-            pBstrName = new SysFreeStringSafeHandle((nint)pBstrName2, true);
-            pBstrDocString = new SysFreeStringSafeHandle((nint)pBstrDocString2, true);
-            pBstrHelpFile = new SysFreeStringSafeHandle((nint)pBstrHelpFile2, true);
+            BSTR pBstrNameLocal;
+            BSTR pBstrDocStringLocal;
+            BSTR pBstrHelpFileLocal;
+            this.GetDocumentation(index, &pBstrNameLocal, &pBstrDocStringLocal, ppdwHelpContext, &pBstrHelpFileLocal);
+            pBstrName = new SysFreeStringSafeHandle((nint)pBstrNameLocal, true);
+            pBstrDocString = new SysFreeStringSafeHandle((nint)pBstrDocStringLocal, true);
+            pBstrHelpFile = new SysFreeStringSafeHandle((nint)pBstrHelpFileLocal, true);
         }
     }
 

@@ -222,11 +222,11 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal HRESULT QueryInterface(in Guid riid, out void* ppvObject)
     {
-        fixed (void** ppvObject2 = &ppvObject)
+        fixed (void** ppvObjectLocal = &ppvObject)
         {
-            fixed (Guid* riid2 = &riid)
+            fixed (Guid* riidLocal = &riid)
             {
-                return QueryInterface(riid2, ppvObject2);
+                return QueryInterface(riidLocal, ppvObjectLocal);
             }
         }
     }
@@ -235,9 +235,9 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void CreateStream(string pwcsName, STGM grfMode, uint reserved1, uint reserved2, IStream** ppstm)
     {
-        fixed (char* pwcsName2 = pwcsName)
+        fixed (char* pwcsNameLocal = pwcsName)
         {
-            CreateStream((PCWSTR)pwcsName2, grfMode, reserved1, reserved2, ppstm);
+            CreateStream((PCWSTR)pwcsNameLocal, grfMode, reserved1, reserved2, ppstm);
             return;
         }
     }
@@ -265,9 +265,9 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     /// <inheritdoc cref="IStorage.OpenStream(PCWSTR, void*, STGM, uint, IStream**)"/>
     internal void OpenStream(string pwcsName, STGM grfMode, uint reserved2, IStream** ppstm)
     {
-        fixed (char* pwcsName2 = pwcsName)
+        fixed (char* pwcsNameLocal = pwcsName)
         {
-            OpenStream((PCWSTR)pwcsName2, null, grfMode, reserved2, ppstm);
+            OpenStream((PCWSTR)pwcsNameLocal, null, grfMode, reserved2, ppstm);
             return;
         }
     }
@@ -296,9 +296,9 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void CreateStorage(string pwcsName, STGM grfMode, uint reserved1, uint reserved2, IStorage** ppstg)
     {
-        fixed (char* pwcsName2 = pwcsName)
+        fixed (char* pwcsNameLocal = pwcsName)
         {
-            CreateStorage((PCWSTR)pwcsName2, grfMode, reserved1, reserved2, ppstg);
+            CreateStorage((PCWSTR)pwcsNameLocal, grfMode, reserved1, reserved2, ppstg);
             return;
         }
     }
@@ -327,11 +327,11 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void OpenStorage(string pwcsName, IStorage* pstgPriority, STGM grfMode, in ushort* snbExclude, uint reserved, IStorage** ppstg)
     {
-        fixed (ushort** snbExclude2 = &snbExclude)
+        fixed (ushort** snbExcludeLocal = &snbExclude)
         {
-            fixed (char* pwcsName2 = pwcsName)
+            fixed (char* pwcsNameLocal = pwcsName)
             {
-                OpenStorage((PCWSTR)pwcsName2, pstgPriority, grfMode, snbExclude2, reserved, ppstg);
+                OpenStorage((PCWSTR)pwcsNameLocal, pstgPriority, grfMode, snbExcludeLocal, reserved, ppstg);
                 return;
             }
         }
@@ -360,11 +360,11 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     /// <inheritdoc cref="IStorage.CopyTo(uint, Guid*, ushort**, IStorage*)"/>
     internal void CopyTo([Optional] ReadOnlySpan<Guid> rgiidExclude, in ushort* snbExclude, IStorage* pstgDest)
     {
-        fixed (ushort** snbExclude2 = &snbExclude)
+        fixed (ushort** snbExcludeLocal = &snbExclude)
         {
-            fixed (Guid* rgiidExclude2 = &rgiidExclude.GetPinnableReference())
+            fixed (Guid* rgiidExcludeLocal = &rgiidExclude.GetPinnableReference())
             {
-                CopyTo((uint)rgiidExclude.Length, rgiidExclude2, snbExclude2, pstgDest);
+                CopyTo((uint)rgiidExclude.Length, rgiidExcludeLocal, snbExcludeLocal, pstgDest);
                 return;
             }
         }
@@ -394,11 +394,11 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void MoveElementTo(string pwcsName, IStorage* pstgDest, string pwcsNewName, uint grfFlags)
     {
-        fixed (char* pwcsNewName2 = pwcsNewName)
+        fixed (char* pwcsNewNameLocal = pwcsNewName)
         {
-            fixed (char* pwcsName2 = pwcsName)
+            fixed (char* pwcsNameLocal = pwcsName)
             {
-                MoveElementTo((PCWSTR)pwcsName2, pstgDest, (PCWSTR)pwcsNewName2, grfFlags);
+                MoveElementTo((PCWSTR)pwcsNameLocal, pstgDest, (PCWSTR)pwcsNewNameLocal, grfFlags);
                 return;
             }
         }
@@ -496,9 +496,9 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void DestroyElement(string pwcsName)
     {
-        fixed (char* pwcsName2 = pwcsName)
+        fixed (char* pwcsNameLocal = pwcsName)
         {
-            DestroyElement((PCWSTR)pwcsName2);
+            DestroyElement((PCWSTR)pwcsNameLocal);
             return;
         }
     }
@@ -527,11 +527,11 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void RenameElement(string pwcsOldName, string pwcsNewName)
     {
-        fixed (char* pwcsNewName2 = pwcsNewName)
+        fixed (char* pwcsNewNameLocal = pwcsNewName)
         {
-            fixed (char* pwcsOldName2 = pwcsOldName)
+            fixed (char* pwcsOldNameLocal = pwcsOldName)
             {
-                RenameElement((PCWSTR)pwcsOldName2, (PCWSTR)pwcsNewName2);
+                RenameElement((PCWSTR)pwcsOldNameLocal, (PCWSTR)pwcsNewNameLocal);
                 return;
             }
         }
@@ -561,15 +561,15 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void SetElementTimes(string pwcsName, in FILETIME pctime, in FILETIME patime, in FILETIME pmtime)
     {
-        fixed (FILETIME* pmtime2 = &pmtime)
+        fixed (FILETIME* pmtimeLocal = &pmtime)
         {
-            fixed (FILETIME* patime2 = &patime)
+            fixed (FILETIME* patimeLocal = &patime)
             {
-                fixed (FILETIME* pctime2 = &pctime)
+                fixed (FILETIME* pctimeLocal = &pctime)
                 {
-                    fixed (char* pwcsName2 = pwcsName)
+                    fixed (char* pwcsNameLocal = pwcsName)
                     {
-                        SetElementTimes((PCWSTR)pwcsName2, pctime2, patime2, pmtime2);
+                        SetElementTimes((PCWSTR)pwcsNameLocal, pctimeLocal, patimeLocal, pmtimeLocal);
                         return;
                     }
                 }
@@ -601,9 +601,9 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void SetClass(in Guid clsid)
     {
-        fixed (Guid* clsid2 = &clsid)
+        fixed (Guid* clsidLocal = &clsid)
         {
-            SetClass(clsid2);
+            SetClass(clsidLocal);
         }
     }
 
@@ -652,9 +652,9 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     [OverloadResolutionPriority(1)]
     internal void Stat(out STATSTG pstatstg, uint grfStatFlag)
     {
-        fixed (STATSTG* pstatstg2 = &pstatstg)
+        fixed (STATSTG* pstatstgLocal = &pstatstg)
         {
-            Stat(pstatstg2, grfStatFlag);
+            Stat(pstatstgLocal, grfStatFlag);
         }
     }
 
