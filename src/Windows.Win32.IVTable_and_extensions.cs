@@ -18,15 +18,15 @@ internal interface IVTable<TComInterface, TVTable>
     {
         get
         {
-            static TVTable* CreateMetadata()
+            static TVTable* CreateVTable()
             {
-                var metadata = (TVTable*)Marshal.AllocHGlobal(sizeof(TVTable));
-                new Span<IntPtr>(metadata, sizeof(TVTable) / sizeof(IntPtr)).Fill(unchecked((nint)0xDEADBEEF));
-                TComInterface.PopulateVTable(metadata);
-                return metadata;
+                var vtable = (TVTable*)Marshal.AllocHGlobal(sizeof(TVTable));
+                new Span<IntPtr>(vtable, sizeof(TVTable) / sizeof(IntPtr)).Fill(unchecked((nint)0xDEADBEEF));
+                TComInterface.PopulateVTable(vtable);
+                return vtable;
             }
 
-            return ((Windows.Win32.System.Com.IUnknown.Vtbl*)s_vtables.GetValue(typeof(TComInterface).TypeHandle, static (_) => (nint)CreateMetadata()));
+            return ((Windows.Win32.System.Com.IUnknown.Vtbl*)s_vtables.GetValue(typeof(TComInterface).TypeHandle, static (_) => (nint)CreateVTable()));
         }
     }
 }

@@ -269,9 +269,9 @@ internal unsafe partial struct ITypeLib : IVTable<ITypeLib, ITypeLib.Vtbl>, IVTa
     internal HRESULT QueryInterface<T>(out T* ppv)
         where T : unmanaged
     {
-        Guid IID_Guid = typeof(T).GUID;
+        Guid iid = typeof(T).GUID;
         void* pv;
-        HRESULT __result_local = this.QueryInterface(&IID_Guid, &pv);
+        HRESULT __result_local = this.QueryInterface(&iid, &pv);
         ppv = __result_local.Succeeded ? (T*)pv : null;
         return __result_local;
     }
