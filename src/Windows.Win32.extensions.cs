@@ -10,7 +10,7 @@ namespace Windows.Win32
     internal static class Media_MediaFoundation_IMFMediaEngine_Extensions
     {
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.SetSource(BSTR)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.SetSource(BSTR)"/>
         internal static HRESULT SetSource(this IMFMediaEngine.Interface @this, SafeHandle pUrl)
         {
             bool pUrlAddRef = false;
@@ -38,7 +38,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.GetCurrentSource(BSTR*)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.GetCurrentSource(BSTR*)"/>
         internal static unsafe HRESULT GetCurrentSource(this IMFMediaEngine.Interface @this, out SysFreeStringSafeHandle ppUrl)
         {
             BSTR ppUrlLocal;
@@ -48,7 +48,7 @@ namespace Windows.Win32
             return __result;
         }
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.CanPlayType(BSTR, MF_MEDIA_ENGINE_CANPLAY*)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.CanPlayType(BSTR, MF_MEDIA_ENGINE_CANPLAY*)"/>
         internal static unsafe HRESULT CanPlayType(this IMFMediaEngine.Interface @this, SafeHandle type, out MF_MEDIA_ENGINE_CANPLAY pAnswer)
         {
             bool typeAddRef = false;
@@ -79,7 +79,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.GetNativeVideoSize(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.GetNativeVideoSize(uint*, uint*)"/>
         internal static unsafe HRESULT GetNativeVideoSize(this IMFMediaEngine.Interface @this, out uint cx, out uint cy)
         {
             fixed (uint* cyLocal = &cy)
@@ -89,13 +89,13 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.GetNativeVideoSize(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.GetNativeVideoSize(uint*, uint*)"/>
         internal static unsafe HRESULT GetNativeVideoSize(this IMFMediaEngine.Interface @this)
         {
             return @this.GetNativeVideoSize(null, null);
         }
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.GetVideoAspectRatio(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.GetVideoAspectRatio(uint*, uint*)"/>
         internal static unsafe HRESULT GetVideoAspectRatio(this IMFMediaEngine.Interface @this, out uint cx, out uint cy)
         {
             fixed (uint* cyLocal = &cy)
@@ -105,13 +105,13 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.GetVideoAspectRatio(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.GetVideoAspectRatio(uint*, uint*)"/>
         internal static unsafe HRESULT GetVideoAspectRatio(this IMFMediaEngine.Interface @this)
         {
             return @this.GetVideoAspectRatio(null, null);
         }
 
-        /// <inheritdoc cref="IMFMediaEngine.Interface.OnVideoStreamTick(long*)"/>.
+        /// <inheritdoc cref="IMFMediaEngine.Interface.OnVideoStreamTick(long*)"/>
         internal static unsafe HRESULT OnVideoStreamTick(this IMFMediaEngine.Interface @this, out long pPts)
         {
             fixed (long* pPtsLocal = &pPts)
@@ -125,7 +125,7 @@ namespace Windows.Win32
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal static class Media_MediaFoundation_IMFMediaEngineEx_Extensions
     {
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.SetSource(Foundation.BSTR)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.SetSource(Foundation.BSTR)"/>
         internal static HRESULT SetSource(this IMFMediaEngineEx.Interface @this, SafeHandle pUrl)
         {
             bool pUrlAddRef = false;
@@ -153,7 +153,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetCurrentSource(Foundation.BSTR*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetCurrentSource(Foundation.BSTR*)"/>
         internal static unsafe HRESULT GetCurrentSource(this IMFMediaEngineEx.Interface @this, out SysFreeStringSafeHandle ppUrl)
         {
             BSTR ppUrlLocal;
@@ -163,7 +163,7 @@ namespace Windows.Win32
             return __result;
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.CanPlayType(Foundation.BSTR, Media.MediaFoundation.MF_MEDIA_ENGINE_CANPLAY*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.CanPlayType(Foundation.BSTR, Media.MediaFoundation.MF_MEDIA_ENGINE_CANPLAY*)"/>
         internal static unsafe HRESULT CanPlayType(this IMFMediaEngineEx.Interface @this, SafeHandle type, out MF_MEDIA_ENGINE_CANPLAY pAnswer)
         {
             bool typeAddRef = false;
@@ -194,7 +194,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetNativeVideoSize(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetNativeVideoSize(uint*, uint*)"/>
         internal static unsafe HRESULT GetNativeVideoSize(this IMFMediaEngineEx.Interface @this, out uint cx, out uint cy)
         {
             fixed (uint* cyLocal = &cy)
@@ -204,13 +204,13 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetNativeVideoSize(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetNativeVideoSize(uint*, uint*)"/>
         internal static unsafe HRESULT GetNativeVideoSize(this IMFMediaEngineEx.Interface @this)
         {
             return @this.GetNativeVideoSize(null, null);
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetVideoAspectRatio(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetVideoAspectRatio(uint*, uint*)"/>
         internal static unsafe HRESULT GetVideoAspectRatio(this IMFMediaEngineEx.Interface @this, out uint cx, out uint cy)
         {
             fixed (uint* cyLocal = &cy)
@@ -220,13 +220,13 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetVideoAspectRatio(uint*, uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetVideoAspectRatio(uint*, uint*)"/>
         internal static unsafe HRESULT GetVideoAspectRatio(this IMFMediaEngineEx.Interface @this)
         {
             return @this.GetVideoAspectRatio(null, null);
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.OnVideoStreamTick(long*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.OnVideoStreamTick(long*)"/>
         internal static unsafe HRESULT OnVideoStreamTick(this IMFMediaEngineEx.Interface @this, out long pPts)
         {
             fixed (long* pPtsLocal = &pPts)
@@ -235,7 +235,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.SetSourceFromByteStream(Media.MediaFoundation.IMFByteStream*, Foundation.BSTR)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.SetSourceFromByteStream(Media.MediaFoundation.IMFByteStream*, Foundation.BSTR)"/>
         internal static unsafe HRESULT SetSourceFromByteStream(this IMFMediaEngineEx.Interface @this, IMFByteStream* pByteStream, SafeHandle pURL)
         {
             bool pURLAddRef = false;
@@ -263,7 +263,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStatistics(Media.MediaFoundation.MF_MEDIA_ENGINE_STATISTIC, System.Com.StructuredStorage.PROPVARIANT*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStatistics(Media.MediaFoundation.MF_MEDIA_ENGINE_STATISTIC, System.Com.StructuredStorage.PROPVARIANT*)"/>
         internal static unsafe HRESULT GetStatistics(this IMFMediaEngineEx.Interface @this, MF_MEDIA_ENGINE_STATISTIC StatisticID, out Windows.Win32.System.Com.StructuredStorage.PROPVARIANT pStatistic)
         {
             fixed (Windows.Win32.System.Com.StructuredStorage.PROPVARIANT* pStatisticLocal = &pStatistic)
@@ -272,7 +272,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetResourceCharacteristics(uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetResourceCharacteristics(uint*)"/>
         internal static unsafe HRESULT GetResourceCharacteristics(this IMFMediaEngineEx.Interface @this, out uint pCharacteristics)
         {
             fixed (uint* pCharacteristicsLocal = &pCharacteristics)
@@ -281,7 +281,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetPresentationAttribute(global::System.Guid*, Windows.Win32.System.Com.StructuredStorage.PROPVARIANT*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetPresentationAttribute(global::System.Guid*, Windows.Win32.System.Com.StructuredStorage.PROPVARIANT*)"/>
         internal static unsafe HRESULT GetPresentationAttribute(this IMFMediaEngineEx.Interface @this, in global::System.Guid guidMFAttribute, out Windows.Win32.System.Com.StructuredStorage.PROPVARIANT pvValue)
         {
             fixed (Windows.Win32.System.Com.StructuredStorage.PROPVARIANT* pvValueLocal = &pvValue)
@@ -291,7 +291,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetNumberOfStreams(uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetNumberOfStreams(uint*)"/>
         internal static unsafe HRESULT GetNumberOfStreams(this IMFMediaEngineEx.Interface @this, out uint pdwStreamCount)
         {
             fixed (uint* pdwStreamCountLocal = &pdwStreamCount)
@@ -300,7 +300,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStreamAttribute(uint, global::System.Guid*, Windows.Win32.System.Com.StructuredStorage.PROPVARIANT*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStreamAttribute(uint, global::System.Guid*, Windows.Win32.System.Com.StructuredStorage.PROPVARIANT*)"/>
         internal static unsafe HRESULT GetStreamAttribute(this IMFMediaEngineEx.Interface @this, uint dwStreamIndex, in global::System.Guid guidMFAttribute, out Windows.Win32.System.Com.StructuredStorage.PROPVARIANT pvValue)
         {
             fixed (Windows.Win32.System.Com.StructuredStorage.PROPVARIANT* pvValueLocal = &pvValue)
@@ -310,7 +310,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStreamSelection(uint, Windows.Win32.Foundation.BOOL*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStreamSelection(uint, Windows.Win32.Foundation.BOOL*)"/>
         internal static unsafe HRESULT GetStreamSelection(this IMFMediaEngineEx.Interface @this, uint dwStreamIndex, out Windows.Win32.Foundation.BOOL pEnabled)
         {
             fixed (Windows.Win32.Foundation.BOOL* pEnabledLocal = &pEnabled)
@@ -319,7 +319,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.IsProtected(Windows.Win32.Foundation.BOOL*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.IsProtected(Windows.Win32.Foundation.BOOL*)"/>
         internal static unsafe HRESULT IsProtected(this IMFMediaEngineEx.Interface @this, out Windows.Win32.Foundation.BOOL pProtected)
         {
             fixed (Windows.Win32.Foundation.BOOL* pProtectedLocal = &pProtected)
@@ -328,7 +328,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetTimelineMarkerTimer(double*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetTimelineMarkerTimer(double*)"/>
         internal static unsafe HRESULT GetTimelineMarkerTimer(this IMFMediaEngineEx.Interface @this, out double pTimeToFire)
         {
             fixed (double* pTimeToFireLocal = &pTimeToFire)
@@ -337,7 +337,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStereo3DFramePackingMode(Media.MediaFoundation.MF_MEDIA_ENGINE_S3D_PACKING_MODE*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStereo3DFramePackingMode(Media.MediaFoundation.MF_MEDIA_ENGINE_S3D_PACKING_MODE*)"/>
         internal static unsafe HRESULT GetStereo3DFramePackingMode(this IMFMediaEngineEx.Interface @this, out MF_MEDIA_ENGINE_S3D_PACKING_MODE packMode)
         {
             fixed (MF_MEDIA_ENGINE_S3D_PACKING_MODE* packModeLocal = &packMode)
@@ -346,7 +346,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStereo3DRenderMode(Media.MediaFoundation.MF3DVideoOutputType*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetStereo3DRenderMode(Media.MediaFoundation.MF3DVideoOutputType*)"/>
         internal static unsafe HRESULT GetStereo3DRenderMode(this IMFMediaEngineEx.Interface @this, out MF3DVideoOutputType outputType)
         {
             fixed (MF3DVideoOutputType* outputTypeLocal = &outputType)
@@ -355,7 +355,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetVideoSwapchainHandle(HANDLE*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetVideoSwapchainHandle(HANDLE*)"/>
         internal static unsafe HRESULT GetVideoSwapchainHandle(this IMFMediaEngineEx.Interface @this, out global::Microsoft.Win32.SafeHandles.SafeFileHandle phSwapchain)
         {
             HANDLE phSwapchainLocal;
@@ -365,7 +365,7 @@ namespace Windows.Win32
             return __result;
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetAudioStreamCategory(uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetAudioStreamCategory(uint*)"/>
         internal static unsafe HRESULT GetAudioStreamCategory(this IMFMediaEngineEx.Interface @this, out uint pCategory)
         {
             fixed (uint* pCategoryLocal = &pCategory)
@@ -374,7 +374,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetAudioEndpointRole(uint*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetAudioEndpointRole(uint*)"/>
         internal static unsafe HRESULT GetAudioEndpointRole(this IMFMediaEngineEx.Interface @this, out uint pRole)
         {
             fixed (uint* pRoleLocal = &pRole)
@@ -383,7 +383,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetRealTimeMode(Windows.Win32.Foundation.BOOL*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineEx.Interface.GetRealTimeMode(Windows.Win32.Foundation.BOOL*)"/>
         internal static unsafe HRESULT GetRealTimeMode(this IMFMediaEngineEx.Interface @this, out Windows.Win32.Foundation.BOOL pfEnabled)
         {
             fixed (Windows.Win32.Foundation.BOOL* pfEnabledLocal = &pfEnabled)
@@ -400,7 +400,7 @@ namespace Windows.Win32
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal static class Media_MediaFoundation_IMFMediaTimeRange_Extensions
     {
-        /// <inheritdoc cref="IMFMediaTimeRange.Interface.GetStart(uint, double*)"/>.
+        /// <inheritdoc cref="IMFMediaTimeRange.Interface.GetStart(uint, double*)"/>
         internal static unsafe HRESULT GetStart(this IMFMediaTimeRange.Interface @this, uint index, out double pStart)
         {
 
@@ -410,7 +410,7 @@ namespace Windows.Win32
             }
         }
 
-        /// <inheritdoc cref="IMFMediaTimeRange.Interface.GetEnd(uint, double*)"/>.
+        /// <inheritdoc cref="IMFMediaTimeRange.Interface.GetEnd(uint, double*)"/>
         internal static unsafe HRESULT GetEnd(this IMFMediaTimeRange.Interface @this, uint index, out double pEnd)
         {
 
@@ -424,7 +424,7 @@ namespace Windows.Win32
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Windows.CsWin32", "0.3.264+4d6898735f.RR")]
     internal static class Media_MediaFoundation_IMFMediaEngineSrcElements_Extensions
     {
-        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.GetURL(uint, Windows.Win32.Foundation.BSTR*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.GetURL(uint, Windows.Win32.Foundation.BSTR*)"/>
         internal static unsafe HRESULT GetURL(this IMFMediaEngineSrcElements.Interface @this, uint index, out SysFreeStringSafeHandle pURL)
         {
             BSTR pURLLocal;
@@ -434,7 +434,7 @@ namespace Windows.Win32
             return __result;
         }
 
-        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.GetType(uint, Windows.Win32.Foundation.BSTR*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.GetType(uint, Windows.Win32.Foundation.BSTR*)"/>
         internal static unsafe HRESULT GetType(this IMFMediaEngineSrcElements.Interface @this, uint index, out SysFreeStringSafeHandle pType)
         {
             BSTR pTypeLocal;
@@ -444,7 +444,7 @@ namespace Windows.Win32
             return __result;
         }
 
-        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.GetMedia(uint, Windows.Win32.Foundation.BSTR*)"/>.
+        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.GetMedia(uint, Windows.Win32.Foundation.BSTR*)"/>
         internal static unsafe HRESULT GetMedia(this IMFMediaEngineSrcElements.Interface @this, uint index, out SysFreeStringSafeHandle pMedia)
         {
             BSTR pMediaLocal;
@@ -454,7 +454,7 @@ namespace Windows.Win32
             return __result;
         }
 
-        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.AddElement(Foundation.BSTR, Foundation.BSTR, Foundation.BSTR)"/>.
+        /// <inheritdoc cref="IMFMediaEngineSrcElements.Interface.AddElement(Foundation.BSTR, Foundation.BSTR, Foundation.BSTR)"/>
         internal static HRESULT AddElement(this IMFMediaEngineSrcElements.Interface @this, [Optional] SafeHandle? pURL, [Optional] global::System.Runtime.InteropServices.SafeHandle? pType, [Optional] global::System.Runtime.InteropServices.SafeHandle? pMedia)
         {
             bool pURLAddRef = false;
@@ -470,7 +470,7 @@ namespace Windows.Win32
                 }
                 else
                 {
-                    pURLLocal = (BSTR)(default);
+                    pURLLocal = default;
                 }
                 
                 BSTR pTypeLocal;
@@ -481,7 +481,7 @@ namespace Windows.Win32
                 }
                 else
                 {
-                    pTypeLocal = (BSTR)(default);
+                    pTypeLocal = default;
                 }
                 
                 BSTR pMediaLocal;
@@ -492,7 +492,7 @@ namespace Windows.Win32
                 }
                 else
                 {
-                    pMediaLocal = (BSTR)(default);
+                    pMediaLocal = default;
                 }
             
                 return @this.AddElement(pURLLocal, pTypeLocal, pMediaLocal);

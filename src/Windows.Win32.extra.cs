@@ -147,7 +147,7 @@ namespace Windows.Win32
             fixed (uint* pcbReadLocal = &pcbRead)
             fixed (byte* pvLocal = &pv.GetPinnableReference())
             {
-                return @this.Read((void*)pvLocal, (uint)pv.Length, pcbReadLocal);
+                return @this.Read(pvLocal, (uint)pv.Length, pcbReadLocal);
             }
         }
 
@@ -157,28 +157,28 @@ namespace Windows.Win32
         {
             fixed (byte* pvLocal = &pv.GetPinnableReference())
             {
-                return @this.Read((void*)pvLocal, (uint)pv.Length, null);
+                return @this.Read(pvLocal, (uint)pv.Length, null);
             }
         }
 
-        /// <inheritdoc cref="ISequentialStream.Interface.Write(void*, uint, uint*)"/>.
+        /// <inheritdoc cref="ISequentialStream.Interface.Write(void*, uint, uint*)"/>
         [OverloadResolutionPriority(1)]
         internal static unsafe HRESULT Write(this ISequentialStream.Interface @this, global::System.ReadOnlySpan<byte> pv, out uint pcbWritten)
         {
             fixed (uint* pcbWrittenLocal = &pcbWritten)
             fixed (byte* pvLocal = &pv.GetPinnableReference())
             {
-                return @this.Write((void*)pvLocal, (uint)pv.Length, pcbWrittenLocal);
+                return @this.Write(pvLocal, (uint)pv.Length, pcbWrittenLocal);
             }
         }
 
         /// <inheritdoc cref="ISequentialStream.Interface.Write(void*, uint, uint*)"/>
-        /// <param name="pv">The span to store the data in.</param>
+        /// <param name="pv">The span holding the data to write.</param>
         internal static unsafe HRESULT Write(this ISequentialStream.Interface @this, global::System.ReadOnlySpan<byte> pv)
         {
             fixed (byte* pvLocal = &pv.GetPinnableReference())
             {
-                return @this.Write((void*)pvLocal, (uint)pv.Length, null);
+                return @this.Write(pvLocal, (uint)pv.Length, null);
             }
         }
     }

@@ -572,7 +572,7 @@ internal unsafe partial struct IMFAttributes : IVTable<IMFAttributes, IMFAttribu
     {
         fixed (char* wszValueLocal = wszValue)
         fixed (Guid* guidKeyLocal = &guidKey)
-            this.SetString(guidKeyLocal, (PCWSTR)wszValueLocal);
+            this.SetString(guidKeyLocal, wszValueLocal);
     }
 
     [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvStdcall) })]

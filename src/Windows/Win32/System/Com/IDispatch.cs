@@ -142,7 +142,7 @@ internal unsafe partial struct IDispatch : IComIID
         }
     }
 
-    /// <inheritdoc cref="IUnknown.QueryInterface{T}(Guid*, void**)"/>
+    /// <inheritdoc cref="IUnknown.QueryInterface{T}(out T*)"/>
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
     internal unsafe HRESULT QueryInterface<T>(out T* ppv)
         where T : unmanaged

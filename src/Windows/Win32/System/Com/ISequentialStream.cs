@@ -182,7 +182,7 @@ internal unsafe partial struct ISequentialStream : IVTable<ISequentialStream, IS
 
     internal static readonly Guid IID_Guid = new Guid(0x0C733A30, 0x2A1C, 0x11CE, 0xAD, 0xE5, 0x00, 0xAA, 0x00, 0x44, 0x77, 0x3D);
 
-    /// <inheritdoc cref="IUnknown.QueryInterface{T}(Guid*, void**)"/>
+    /// <inheritdoc cref="IUnknown.QueryInterface{T}(out T*)"/>
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
     internal unsafe HRESULT QueryInterface<T>(out T* ppv)
         where T : unmanaged

@@ -528,7 +528,7 @@ internal unsafe partial struct IStream : IVTable<IStream, IStream.Vtbl>, IVTable
 
     internal static readonly Guid IID_Guid = new Guid(0x0000000C, 0x0000, 0x0000, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46);
 
-    /// <inheritdoc cref="IUnknown.QueryInterface{T}(Guid*, void**)"/>
+    /// <inheritdoc cref="IUnknown.QueryInterface{T}(out T*)"/>
     [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Matches native API.")]
     internal unsafe HRESULT QueryInterface<T>(out T* ppv)
         where T : unmanaged

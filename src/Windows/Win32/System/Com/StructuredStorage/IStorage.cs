@@ -237,7 +237,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     {
         fixed (char* pwcsNameLocal = pwcsName)
         {
-            CreateStream((PCWSTR)pwcsNameLocal, grfMode, reserved1, reserved2, ppstm);
+            CreateStream(pwcsNameLocal, grfMode, reserved1, reserved2, ppstm);
             return;
         }
     }
@@ -267,7 +267,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     {
         fixed (char* pwcsNameLocal = pwcsName)
         {
-            OpenStream((PCWSTR)pwcsNameLocal, null, grfMode, reserved2, ppstm);
+            OpenStream(pwcsNameLocal, null, grfMode, reserved2, ppstm);
             return;
         }
     }
@@ -298,7 +298,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     {
         fixed (char* pwcsNameLocal = pwcsName)
         {
-            CreateStorage((PCWSTR)pwcsNameLocal, grfMode, reserved1, reserved2, ppstg);
+            CreateStorage(pwcsNameLocal, grfMode, reserved1, reserved2, ppstg);
             return;
         }
     }
@@ -331,7 +331,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
         {
             fixed (char* pwcsNameLocal = pwcsName)
             {
-                OpenStorage((PCWSTR)pwcsNameLocal, pstgPriority, grfMode, snbExcludeLocal, reserved, ppstg);
+                OpenStorage(pwcsNameLocal, pstgPriority, grfMode, snbExcludeLocal, reserved, ppstg);
                 return;
             }
         }
@@ -398,7 +398,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
         {
             fixed (char* pwcsNameLocal = pwcsName)
             {
-                MoveElementTo((PCWSTR)pwcsNameLocal, pstgDest, (PCWSTR)pwcsNewNameLocal, grfFlags);
+                MoveElementTo(pwcsNameLocal, pstgDest, pwcsNewNameLocal, grfFlags);
                 return;
             }
         }
@@ -498,7 +498,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
     {
         fixed (char* pwcsNameLocal = pwcsName)
         {
-            DestroyElement((PCWSTR)pwcsNameLocal);
+            DestroyElement(pwcsNameLocal);
             return;
         }
     }
@@ -531,7 +531,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
         {
             fixed (char* pwcsOldNameLocal = pwcsOldName)
             {
-                RenameElement((PCWSTR)pwcsOldNameLocal, (PCWSTR)pwcsNewNameLocal);
+                RenameElement(pwcsOldNameLocal, pwcsNewNameLocal);
                 return;
             }
         }
@@ -569,7 +569,7 @@ internal unsafe partial struct IStorage : IVTable<IStorage, IStorage.Vtbl>, ICom
                 {
                     fixed (char* pwcsNameLocal = pwcsName)
                     {
-                        SetElementTimes((PCWSTR)pwcsNameLocal, pctimeLocal, patimeLocal, pmtimeLocal);
+                        SetElementTimes(pwcsNameLocal, pctimeLocal, patimeLocal, pmtimeLocal);
                         return;
                     }
                 }
