@@ -10,7 +10,7 @@ using static MediaFoundationStandIn.HResults;
 
 namespace MediaFoundationStandIn;
 
-internal sealed unsafe class DxgiDeviceManager(uint resetToken) : IMFDXGIDeviceManager.Interface
+internal sealed unsafe class DxgiDeviceManager(uint token) : IMFDXGIDeviceManager.Interface
 {
     // Handles start at 0x1000 so that one handed to CloseHandle by mistake never closes a real file descriptor.
     private static long lastHandle = 0xFFF;
@@ -19,9 +19,9 @@ internal sealed unsafe class DxgiDeviceManager(uint resetToken) : IMFDXGIDeviceM
     private IUnknown* device;
     private int deviceGeneration;
 
-    public HRESULT ResetDevice(IUnknown* pUnkDevice, uint resetToken1)
+    public HRESULT ResetDevice(IUnknown* pUnkDevice, uint resetToken)
     {
-        if (pUnkDevice == null || resetToken1 != resetToken)
+        if (pUnkDevice == null || resetToken != token)
         {
             return E_INVALIDARG;
         }

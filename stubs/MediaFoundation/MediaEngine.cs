@@ -182,7 +182,7 @@ internal sealed unsafe class MediaEngine : IMFMediaEngineEx.Interface
     // Nothing is decoded, so there is never a new frame to draw: S_FALSE.
     public HRESULT OnVideoStreamTick(long* pPts) => shutdown ? MF_E_SHUTDOWN : S_FALSE;
 
-    // What no job calls: not implemented.
+    // What neither the example nor the tests call: not implemented.
     public ushort GetNetworkState() => default;
 
     public MF_MEDIA_ENGINE_PRELOAD GetPreload() => default;

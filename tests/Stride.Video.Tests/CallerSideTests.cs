@@ -48,7 +48,7 @@ public unsafe class CallerSideTests
                     }
 
                     checkedMethods++;
-                    if (method.ReturnType != returns && !(returns == typeof(Windows.Win32.Foundation.HRESULT) && method.ReturnType == typeof(void)))
+                    if (method.ReturnType != returns && !(returns == typeof(HRESULT) && method.ReturnType == typeof(void)))
                     {
                         failures.Add($"{s.Name}.{name}: returns {method.ReturnType.Name} but the slot returns {returns.Name}");
                     }
@@ -268,13 +268,13 @@ public unsafe class CallerSideTests
         return module;
     }
 
-    /// <summary>A <see cref="Recorder"/> implementing <paramref name="face"/> and the interfaces it extends, every method returning a default (S_OK).</summary>
-    private static Recorder CreateRecorder(Type face)
+    /// <summary>A <see cref="Recorder"/> implementing <paramref name="interfaceType"/> and the interfaces it extends, every method returning a default (S_OK).</summary>
+    private static Recorder CreateRecorder(Type interfaceType)
     {
-        TypeBuilder type = RecorderModule.DefineType("Recorder_" + face.DeclaringType!.FullName, TypeAttributes.Public | TypeAttributes.Sealed, typeof(Recorder));
+        TypeBuilder type = RecorderModule.DefineType("Recorder_" + interfaceType.DeclaringType!.FullName, TypeAttributes.Public | TypeAttributes.Sealed, typeof(Recorder));
         MethodInfo record = typeof(Recorder).GetMethod(nameof(Recorder.Record))!, bits = typeof(Recorder).GetMethod(nameof(Recorder.Bits))!;
         int count = 0;
-        foreach (Type implemented in face.GetInterfaces().Append(face))
+        foreach (Type implemented in interfaceType.GetInterfaces().Append(interfaceType))
         {
             type.AddInterfaceImplementation(implemented);
             foreach (MethodInfo abstractMethod in implemented.GetMethods().Where(m => m.IsAbstract))

@@ -13,7 +13,7 @@ using static Stride.Video.Tests.ComWrappersTests;
 
 namespace Stride.Video.Tests;
 
-/// <summary>The Media Foundation jobs, through PInvoke and the project's structs as the example joins them, on the stand-in.</summary>
+/// <summary>The Media Foundation calls, through PInvoke and the project's structs as the example joins them, on the stand-in.</summary>
 public unsafe class MediaFoundationTests
 {
     private const int MF_E_ATTRIBUTENOTFOUND = unchecked((int)0xC00D36E6);
@@ -321,7 +321,7 @@ public unsafe class MediaFoundationTests
     {
         private IMFAsyncResult* result;
 
-        public HRESULT GetParameters(uint* pdwFlags, uint* pdwQueue) => (HRESULT)unchecked((int)0x80004001);
+        public HRESULT GetParameters(uint* pdwFlags, uint* pdwQueue) => HResults.E_NOTIMPL;
 
         public HRESULT Invoke(IMFAsyncResult* pAsyncResult)
         {
